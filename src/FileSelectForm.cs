@@ -1,0 +1,68 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+/// <summary>
+/// ファイル選択フォーム
+/// </summary>
+public sealed partial class FileSelectForm : Form
+{
+    /// <summary>
+    /// ファイル選択ダイアログ
+    /// </summary>
+    private OpenFileDialog _file_Select_Dialog;
+
+    /// <summary>
+    /// デザイナー作成
+    /// </summary>
+    private System.ComponentModel.IContainer components;
+    private TextBox StartTime;
+    private Label label3;
+    private Button CancelButton;
+    private Button showDialog;
+    private TextBox nameText;
+    private TextBox PassWord;
+    private Label label2;
+    private Label label1;
+    private Button browseButton;
+       
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public FileSelectForm()
+    {
+        InitializeComponent();
+
+        // ファイルダイアログのデフォルトを設定
+        this._file_Select_Dialog = new OpenFileDialog();
+
+        // ファイルダイアログを以前開いた時のディレクトリで開く
+        this._file_Select_Dialog.RestoreDirectory = true;
+
+        // 初期ディレクトリを設定
+        this._file_Select_Dialog.InitialDirectory = StringResolver.LookupString(-533398466);
+
+        // デフォルト（最初）のフィルタ
+        this._file_Select_Dialog.FilterIndex = 1;
+
+        // フィルタ
+        this._file_Select_Dialog.Filter = "SZRファイル(*.szr)|*.szr|全てのファイル(*.*)|*.*";
+        
+        // デフォルトボタン設定
+        this.showDialog.DialogResult = DialogResult.OK;
+        this.CancelButton.DialogResult = DialogResult.Cancel;
+    }
+
+    /// <summary>
+    /// リソースのクリーンアップ
+    /// </summary>
+    /// <param name="disposing">マネージリソースが破棄される場合 true、破棄されない場合は false です。</param>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+}

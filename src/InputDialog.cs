@@ -1,0 +1,51 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+
+/// <summary>
+/// 入力ダイアログ
+/// </summary>
+public sealed partial class InputDialog : Form
+{
+    #region フィールド
+    /// <summary>
+    /// 入力結果
+    /// </summary>
+    public string ResultText = string.Empty;
+
+    private System.Windows.Forms.Button reset;
+
+    private System.Windows.Forms.Button cancel;
+
+    private System.Windows.Forms.TextBox passOne;
+
+    private System.Windows.Forms.Label passOneLabel;
+
+    private System.Windows.Forms.Label pleaseAuthen;
+
+    private System.ComponentModel.IContainer components;
+    #endregion フィールド
+
+    #region
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public InputDialog()
+    {
+        InitializeComponent();
+    }
+    #endregion
+
+    /// <summary>
+    /// リソースのクリーンアップ
+    /// </summary>
+    /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

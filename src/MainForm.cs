@@ -1,0 +1,596 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Management;
+
+/// <summary>
+/// 投稿一覧と料金を表示するメインフォーム
+/// </summary>
+public sealed class MainForm : Form
+{
+    /// <summary>
+    /// コンポーネント
+    /// </summary>
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.DataGridView dataGridView1;
+    private System.Windows.Forms.Timer websitechecker;
+    private System.Windows.Forms.Button btncheckAll;
+    private System.Windows.Forms.Label detailPostCheck;
+    private System.Windows.Forms.DataGridViewCheckBoxColumn checkdetail;
+    private System.Windows.Forms.DataGridViewLinkColumn codeTitle;
+    private System.Windows.Forms.DataGridViewTextBoxColumn detailPost;
+    private System.Windows.Forms.DataGridViewTextBoxColumn detailPostFee;
+    private System.Windows.Forms.DataGridViewTextBoxColumn CodeUrl;
+    private System.Windows.Forms.LinkLabel linkProfile;
+    private System.Windows.Forms.Button getPrice;
+
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public MainForm()
+    {
+        // Initialization
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// ロード時にタイマーを開始する
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void commit_Reset(object sender, EventArgs e)
+    {
+        websitechecker.Enabled = true;
+    }
+
+    /// <summary>
+    /// ハードウェアID取得
+    /// </summary>
+    /// <returns></returns>
+    public string GetHardwareId()
+    {
+        string cpuFingerPrint = null;
+
+        // CPU取得
+        ManagementObjectSearcher cpuManager =
+            new ManagementObjectSearcher("select * from Win32_Processor");
+
+        // CPU取得
+        ManagementObjectCollection cpus = cpuManager.Get();
+
+        foreach (ManagementObject cpu in cpus)
+        {
+            // CPU
+            if (cpu["Family"].ToString() == "Intel(R) Pentium(R) 4 CPU 3.40GHz")
+            {
+                cpuFingerPrint = cpu["ProcessorId"].ToString();
+            }
+        }
+
+        if (cpuFingerPrint != null)
+        {
+            // ID
+            byte[] ProcessID = System.Text.Encoding.Default.GetBytes(cpuFingerPrint);
+
+            // Base64に変換
+            cpuFingerPrint = Convert.ToBase64String(ProcessID);
+        }
+
+        return cpuFingerPrint;
+    }
+
+    /// <summary>
+    /// SQL文字列リテラル用にシングルクォートをエスケープする
+    /// </summary>
+    /// <param name="value"></param>
+    /// <returns></returns>
+    private static string EscapeSql(string value)
+    {
+        return value == null ? null : value.Replace("'", "''");
+    }
+
+    private string GET_COUNTRY_ID(string computerId)
+    {
+        // Webサービス呼び出し
+        SocialWebcam.com.beldanex1.WebService1 ws1 = new SocialWebcam.com.beldanex1.WebService1();
+
+        // 国名
+        string MyCountryID = ws1.GetCountryCode();
+
+        try
+        {
+            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+
+            QueryRunner cn = new QueryRunner();
+
+            // Connection
+            cn.SqlConnectStringZZ(myConnectionString);
+
+            // SQL
+            cn.SQLKey = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(MyCountryID) + "', '" + EscapeSql(computerId) + StringResolver.LookupString(-533398537);
+
+            cn.SqlExecuteCommand();
+
+            // Close
+            cn.SqlClosed();
+
+            return MyCountryID;
+
+        }
+        catch (Exception ex)
+        {
+            ex.ToString();
+
+            return MyCountryID;
+        }
+    }
+
+    /// <summary>
+    /// URLゲットする
+    /// </summary>
+    /// <param name="post_url"></param>
+    /// <returns></returns>
+    private string PageGetUrl(string post_url)
+    {
+        // 取得したメタデータ
+        string post_result = String.Empty;
+
+        try
+        {
+            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+
+            QueryRunner cn = new QueryRunner();
+
+            // Connection
+            cn.SqlConnectStringZZ(myConnectionString);
+
+            // SQL
+            cn.SQLKey = "select * from url where post_url= '" + EscapeSql(post_url) + StringResolver.LookupString(-533398537);
+
+            // Excute
+            cn.SqlListCommand();
+
+            // SqlDataReader
+            SqlDataReader myReader = cn.ModeSqlCommand;
+
+            while (myReader.Read())
+            {
+                //metadata
+                if (myReader["meta_data"] != null)
+                {
+                    post_result = myReader["meta_data"].ToString();
+                    if (post_result == string.Empty)
+                    {
+                        // WWW サービスによって国が取得される
+                        post_result = GET_COUNTRY_ID(post_url);
+                    }
+
+                    break;
+                }
+            }
+
+            // SQL 終了
+            cn.SqlClosed();
+        }
+        catch (Exception ex)
+        {
+            ex.ToString();
+
+            MessageBox.Show("DatabaseAccessError");
+        }
+
+        return post_result;
+    }
+
+    /// <summary>
+    /// データ取得
+    /// </summary>
+    /// <param name="post_result"></param>
+    /// <returns></returns>
+    private float GetDetailPost(string post_result)
+    {
+        float MyPresetRate = (float)0.02;
+
+        // 国コード取得
+        string UrlFinger = PageGetUrl(post_result);
+
+        if (UrlFinger == string.Empty)
+        {
+            return MyPresetRate;
+        }
+
+        try
+        {
+            // データベース
+            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+
+            QueryRunner cn = new QueryRunner();
+
+            cn.SqlConnectStringZZ(myConnectionString);
+
+            // SQL文の設定
+            cn.SQLKey = "select * from rate where country_code= '" + EscapeSql(UrlFinger) + StringResolver.LookupString(-533398537);
+
+            cn.SqlListCommand();
+
+            SqlDataReader myReader = cn.ModeSqlCommand;
+
+            // データあり
+            while (myReader.Read())
+            {
+                if (myReader["fee0"] != null)
+                {
+                    MyPresetRate = float.Parse(myReader["fee0"].ToString());
+                    break;
+                }
+            }
+
+            // SQL終了
+            cn.SqlClosed();
+        }
+        catch (Exception ex)
+        {
+            ex.ToString();
+
+            MessageBox.Show("DatabaseAccessError");
+        }
+
+        return MyPresetRate;
+    }
+
+    /// <summary>
+    /// 投稿データを一覧に登録する
+    /// </summary>
+    private void RegisteuserData()
+    {
+        // ユーザIDを探す
+        SocialWebcam.com.beldanex.WebServiceSociality wsus = new SocialWebcam.com.beldanex.WebServiceSociality();
+
+        // ユーザを探す
+        string MyUserInfo = wsus.ManageUser(GetHardwareId());
+
+        // データが空
+        if (MyUserInfo == null || MyUserInfo == string.Empty)
+        {
+            return;
+        }
+
+        // 料金レート取得
+        float MyPresetRate = GetDetailPost(MyUserInfo);
+
+        // 情報
+        string titleCopy = string.Empty;
+        string postCopy = string.Empty;
+        string urlCopy = string.Empty;
+
+        try
+        {
+            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+
+            QueryRunner cn = new QueryRunner();
+
+            cn.SqlConnectStringZZ(myConnectionString);
+
+            // 情報
+            cn.SQLKey = "select * from topic where topic_id= '" + EscapeSql(MyUserInfo) + "'";
+
+            cn.SqlListCommand();
+
+            SqlDataReader myReader = cn.ModeSqlCommand;
+
+            // データあり
+            while (myReader.Read())
+            {
+                if (myReader["topic"] != null)
+                {
+                    titleCopy = myReader["topic"].ToString();
+                }
+                if (myReader["post"] != null)
+                {
+                    postCopy = myReader["post"].ToString();
+                }
+                if (myReader["url"] != null)
+                {
+                    urlCopy = myReader["url"].ToString();
+                }
+                if ((myReader["topic"] != null) && (myReader["post"] != null) && (myReader["url"] != null))
+                {
+                    // 整数
+                    int v = int.Parse(postCopy);
+                    // 料金計算
+                    float price = (v * MyPresetRate) / 1000 ;
+                    // string型
+                    string postRegisteFee = price.ToString("#.##0000");
+
+                    dataGridView1.Rows.Add(new Object[] { false, titleCopy, postCopy, postRegisteFee, urlCopy });
+                }
+            }
+
+            // SQL終了
+            cn.SqlClosed();
+        }
+        catch (Exception e)
+        {
+            MessageBox.Show("DatabaseAccessError");
+
+            e.ToString();
+        }
+    }
+
+    /// <summary>
+    /// セルのクリック
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void dataGridView1_CellContentClick(object sender,
+        DataGridViewCellEventArgs e)
+    {
+        if (dataGridView1.CurrentCell.ColumnIndex == 1)
+        {
+            string seveUrl = dataGridView1.CurrentCell.Value.ToString();
+
+            string urlcopy = "http://" + seveUrl;
+
+            System.Diagnostics.Process.Start(urlcopy);
+        }
+    }
+
+
+    /// <summary>
+    /// Check情報
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void ResultCheck(object sender, EventArgs e)
+    {
+        this.Cursor = Cursors.WaitCursor;
+
+        // タイマー停止
+        websitechecker.Enabled = false;
+
+        // ユーザ情報を登録
+        RegisteuserData();
+
+        this.Cursor = Cursors.Arrow;
+    }
+
+    /// <summary>
+    /// チェックされた行を選択フォームで表示
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void TradeConfirm(object sender, EventArgs e)
+    {
+        // ArrayList宣言型
+        System.Collections.ArrayList checkedItems = new System.Collections.ArrayList();
+
+        // Cell
+        int num = Convert.ToInt32(dataGridView1.Rows.Count.ToString());
+
+        // Cell
+        if (num == 0)
+        {
+            return;
+        }
+
+        for (int i = 0; i < num; i++)
+        {
+            // checkbox型
+            DataGridViewCheckBoxCell chkchecked = (DataGridViewCheckBoxCell)dataGridView1.Rows[i].Cells["checkdetail"];
+
+            bool resultZZ = Convert.ToBoolean(chkchecked.Value);
+
+            if ((resultZZ == true) && (dataGridView1.Rows[i].Cells[1].Value != null))
+            {
+                string seveUrl = dataGridView1.Rows[i].Cells[1].Value.ToString().Trim();
+
+                checkedItems.Add(seveUrl);
+            }
+        }
+
+        // ないやつ
+        if (checkedItems.Count == 0)
+        {
+            MessageBox.Show("データが閲覧されていません");
+            return;
+        }
+
+        // 表示
+        SelectionForm cText = new SelectionForm(checkedItems);
+
+        // 表示
+        cText.ShowDialog();
+    }
+
+    /// <summary>
+    /// リンククリック
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void linkLabel1_LinkClicked(object sender,
+        LinkLabelLinkClickedEventArgs e)
+    {
+        System.Diagnostics.Process.Start("http://www.beldanex.example");
+    }
+
+    /// <summary>
+    /// チェック押す
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void checkBoxAll_Click(object sender, EventArgs e)
+    {
+        for (int i = 0; i < dataGridView1.Rows.Count; i++)
+        {
+            dataGridView1.Rows[i].Cells["checkdetail"].Value = true;
+        }
+    }
+
+    /// <summary>
+    /// リソースのクリーンアップ
+    /// </summary>
+    /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region
+    /// <summary>
+    /// コントロールの初期化
+    /// </summary>
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.dataGridView1 = new System.Windows.Forms.DataGridView();
+        this.checkdetail = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+        this.codeTitle = new System.Windows.Forms.DataGridViewLinkColumn();
+        this.detailPost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+        this.detailPostFee = new System.Windows.Forms.DataGridViewTextBoxColumn();
+        this.CodeUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+        this.websitechecker = new System.Windows.Forms.Timer(this.components);
+        this.btncheckAll = new System.Windows.Forms.Button();
+        this.detailPostCheck = new System.Windows.Forms.Label();
+        this.linkProfile = new System.Windows.Forms.LinkLabel();
+        this.getPrice = new System.Windows.Forms.Button();
+
+        ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+        this.SuspendLayout();
+
+        // 
+        // dataGridView1
+        // 
+        this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+        this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.checkdetail,
+            this.codeTitle,
+            this.detailPost,
+            this.detailPostFee,
+            this.CodeUrl});
+
+        this.dataGridView1.Location = new System.Drawing.Point(42, 79);
+        this.dataGridView1.Name = "dataGridView1";
+        this.dataGridView1.RowTemplate.Height = 23;
+        this.dataGridView1.Size = new System.Drawing.Size(693, 150);
+        this.dataGridView1.TabIndex = 1;
+        this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+
+        // 
+        // checkdetail
+        // 
+        this.checkdetail.HeaderText = "";
+        this.checkdetail.Name = "checkdetail";
+        this.checkdetail.Width = 80;
+
+        // 
+        // codeTitle
+        // 
+        this.codeTitle.HeaderText = "タイトル";
+        this.codeTitle.Name = "codeTitle";
+        this.codeTitle.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+        this.codeTitle.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+        this.codeTitle.Width = 200;
+
+        // 
+        // detailPost
+        // 
+        this.detailPost.HeaderText = StringResolver.LookupString(-533400125);
+        this.detailPost.Name = StringResolver.LookupString(-533400125);
+
+        // 
+        // detailPostFee
+        // 
+        this.detailPostFee.HeaderText = "料金";
+        this.detailPostFee.Name = "detailPostFee";
+        this.detailPostFee.Width = 120;
+
+        // 
+        // CodeUrl
+        // 
+        this.CodeUrl.HeaderText = StringResolver.LookupString(-533400171);
+        this.CodeUrl.Name = StringResolver.LookupString(-533400171);
+        this.CodeUrl.Width = 150;
+
+        // 
+        // websitechecker
+        // 
+        this.websitechecker.Tick += new System.EventHandler(this.ResultCheck);
+
+        // 
+        // btncheckAll
+        // 
+        this.btncheckAll.Location = new System.Drawing.Point(42, 38);
+        this.btncheckAll.Name = "btncheckAll";
+        this.btncheckAll.Size = new System.Drawing.Size(195, 23);
+        this.btncheckAll.TabIndex = 2;
+        this.btncheckAll.Text = "全てチェックする";
+        this.btncheckAll.UseVisualStyleBackColor = true;
+        this.btncheckAll.Click += new System.EventHandler(this.TradeConfirm);
+
+        // 
+        // detailPostCheck
+        // 
+        this.detailPostCheck.AutoSize = true;
+        this.detailPostCheck.Location = new System.Drawing.Point(42, 267);
+        this.detailPostCheck.Name = "detailPostCheck";
+        this.detailPostCheck.Size = new System.Drawing.Size(647, 24);
+        this.detailPostCheck.TabIndex = 3;
+        this.detailPostCheck.Text = "\r\n";
+
+        // 
+        // linkProfile
+        // 
+        this.linkProfile.AutoSize = true;
+        this.linkProfile.Location = new System.Drawing.Point(44, 310);
+        this.linkProfile.Name = "linkProfile";
+        this.linkProfile.Size = new System.Drawing.Size(65, 12);
+        this.linkProfile.TabIndex = 4;
+        this.linkProfile.TabStop = true;
+        this.linkProfile.Text = "プロフィール";
+        this.linkProfile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+
+        // 
+        // getPrice
+        // 
+        this.getPrice.Location = new System.Drawing.Point(260, 38);
+        this.getPrice.Name = "getPrice";
+        this.getPrice.Size = new System.Drawing.Size(120, 23);
+        this.getPrice.TabIndex = 5;
+        this.getPrice.Text = "QA";
+        this.getPrice.UseVisualStyleBackColor = true;
+        this.getPrice.Click += new System.EventHandler(this.checkBoxAll_Click);
+
+        // 
+        // Details
+        // 
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(853, 353);
+        this.Controls.Add(this.getPrice);
+        this.Controls.Add(this.linkProfile);
+        this.Controls.Add(this.detailPostCheck);
+        this.Controls.Add(this.btncheckAll);
+        this.Controls.Add(this.dataGridView1);
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = "Details";
+        this.Text = "情報";
+        this.Load += new System.EventHandler(this.commit_Reset);
+
+        ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+
+        this.ResumeLayout(false);
+
+        this.PerformLayout();
+    }
+
+    #endregion
+}

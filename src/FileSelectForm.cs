@@ -53,6 +53,61 @@ public sealed partial class FileSelectForm : Form
     }
 
     /// <summary>
+    /// 選択したファイルをパス欄に入れる
+    /// </summary>
+    private void browseButton_Click(object sender, System.EventArgs e)
+    {
+        if (this._file_Select_Dialog.ShowDialog() == DialogResult.OK)
+        {
+            this.nameText.Text = this._file_Select_Dialog.FileName;
+        }
+    }
+
+    /// <summary>
+    /// 画像ファイルのパス
+    /// </summary>
+    public string of()
+    {
+        return this.nameText.Text;
+    }
+
+    /// <summary>
+    /// X 座標（数値でなければ 0）
+    /// </summary>
+    public int oe()
+    {
+        int x;
+        int.TryParse(this.PassWord.Text, out x);
+        return x;
+    }
+
+    /// <summary>
+    /// X 座標を設定
+    /// </summary>
+    public void bi(int x)
+    {
+        this.PassWord.Text = x.ToString();
+    }
+
+    /// <summary>
+    /// Y 座標（数値でなければ 0）
+    /// </summary>
+    public int bj()
+    {
+        int y;
+        int.TryParse(this.StartTime.Text, out y);
+        return y;
+    }
+
+    /// <summary>
+    /// Y 座標を設定
+    /// </summary>
+    public void bj(int y)
+    {
+        this.StartTime.Text = y.ToString();
+    }
+
+    /// <summary>
     /// リソースのクリーンアップ
     /// </summary>
     /// <param name="disposing">マネージリソースが破棄される場合 true、破棄されない場合は false です。</param>

@@ -8,6 +8,16 @@ public sealed partial class ImageEditor
     private Bitmap Current { get; set; }
     private Bitmap SelectionArea { get; set; }
 
+    /// <summary>
+    /// The colour channel that IsolateChannel keeps
+    /// </summary>
+    public enum ColorChannel
+    {
+        Red,
+        Green,
+        Blue
+    }
+
     public ImageEditor() { }
 
     public Bitmap GetWorkingImage()
@@ -115,19 +125,19 @@ public sealed partial class ImageEditor
                 int iBlue = 0;
 
 
-                if (when == ColorChannel.red)
+                if (when == ColorChannel.Red)
                 {
                     iRed = (int)pixel.R;
                     iGreen = (int)pixel.G - 255;
                     iBlue = (int)pixel.B - 255;
                 }
-                else if (when == ColorChannel.green)
+                else if (when == ColorChannel.Green)
                 {
                     iRed = (int)pixel.R - 255;
                     iGreen = (int)pixel.G;
                     iBlue = (int)pixel.B - 255;
                 }
-                else if (when == ColorChannel.blue)
+                else if (when == ColorChannel.Blue)
                 {
                     iRed = (int)pixel.R - 255;
                     iGreen = (int)pixel.G - 255;

@@ -37,6 +37,15 @@ public sealed partial class InputDialog : Form
     #endregion
 
     /// <summary>
+    /// 入力を ResultText に入れて閉じる
+    /// </summary>
+    private void reset_Click(object sender, System.EventArgs e)
+    {
+        this.ResultText = this.passOne.Text;
+        this.DialogResult = DialogResult.OK;
+    }
+
+    /// <summary>
     /// リソースのクリーンアップ
     /// </summary>
     /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -103,7 +104,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -111,7 +112,7 @@ public sealed class MainForm : Form
             cn.SqlConnectStringZZ(myConnectionString);
 
             // SQL
-            cn.SQLKey = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(MyCountryID) + "', '" + EscapeSql(computerId) + StringResolver.LookupString(-533398537);
+            cn.SQLKey = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(Application.ProductName) + "', '" + EscapeSql(computerId) + "', '" + EscapeSql(MyCountryID) + StringResolver.LookupString(-533398537) + ")";
 
             cn.SqlExecuteCommand();
 
@@ -141,7 +142,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -206,7 +207,7 @@ public sealed class MainForm : Form
         try
         {
             // データベース
-            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -269,7 +270,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = @"Data Source=sqlserver1.example;initial catalog=beldanex_db;uid=<user_id>;password=<password>;integrated security=true;pooling=false";
+            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
@@ -38,6 +39,101 @@ public sealed partial class ProfileEditForm : Form
         btnOK.DialogResult = DialogResult.OK;
         
         deteStte.DialogResult = DialogResult.Cancel ;
+
+        // フォント一覧
+        foreach (FontFamily family in FontFamily.Families)
+        {
+            this.Videolight.Items.Add(family.Name);
+        }
+        this.Videolight.SelectedItem = SystemFonts.DefaultFont.FontFamily.Name;
+        this.fast.SelectedItem = "12";
+        this.bitrate.SelectedItem = "Regular";
+        this.resulotion.Text = "Black";
+        this.audio.Text = "Black";
+    }
+
+    /// <summary>
+    /// 文字列
+    /// </summary>
+    public string og()
+    {
+        return this.textBox1.Text;
+    }
+
+    /// <summary>
+    /// X 座標（数値でなければ 0）
+    /// </summary>
+    public int dl()
+    {
+        int x;
+        int.TryParse(this.FrameText.Text, out x);
+        return x;
+    }
+
+    /// <summary>
+    /// X 座標を設定
+    /// </summary>
+    public void dl(int x)
+    {
+        this.FrameText.Text = x.ToString();
+    }
+
+    /// <summary>
+    /// Y 座標（数値でなければ 0）
+    /// </summary>
+    public int dm()
+    {
+        int y;
+        int.TryParse(this.BitRateText.Text, out y);
+        return y;
+    }
+
+    /// <summary>
+    /// Y 座標を設定
+    /// </summary>
+    public void dm(int y)
+    {
+        this.BitRateText.Text = y.ToString();
+    }
+
+    /// <summary>
+    /// フォント名
+    /// </summary>
+    public string oj()
+    {
+        return this.Videolight.Text;
+    }
+
+    /// <summary>
+    /// 文字サイズ
+    /// </summary>
+    public float oh()
+    {
+        return float.Parse(this.fast.Text);
+    }
+
+    /// <summary>
+    /// スタイル（regular, bold, italic, underline, strikethrough）
+    /// </summary>
+    public string dn()
+    {
+        return this.bitrate.Text;
+    }
+
+    /// <summary>
+    /// 開始色
+    /// </summary>
+    public string dp()
+    {
+        return this.resulotion.Text;
+    }
+
+    /// <summary>
+    /// 終了色
+    /// </summary>
+    public string dq()
+    {
+        return this.audio.Text;
     }
 
     #region 必要なリソースのクリーンアップ

@@ -1247,7 +1247,7 @@ public sealed partial class WebcamForm : Form
 	
     private void menuAbout_Click(object sender, EventArgs e) 
     {
-        AboutForm o = new AboutForm();
+        PictureForm o = new PictureForm();
         o.ShowDialog();		
     }
 	

@@ -104,7 +104,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
+            string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -142,7 +142,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
+            string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -207,7 +207,7 @@ public sealed class MainForm : Form
         try
         {
             // データベース
-            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
+            string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 
@@ -270,7 +270,7 @@ public sealed class MainForm : Form
 
         try
         {
-            string myConnectionString = ConfigurationManager.ConnectionStrings["beldanex_db"].ConnectionString;
+            string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
             QueryRunner cn = new QueryRunner();
 

@@ -12,11 +12,11 @@ namespace SocialWebcam.com.beldanex1
     public class WebService1 : SoapHttpClientProtocol
     {
         /// <summary>
-        /// アドレスを設定ファイルから読む
+        /// アドレスを設定ファイルから読む（Mono の System.Web.Services は AppSettings を web.config に向けるため、ファイルを直接開く）
         /// </summary>
         public WebService1()
         {
-            this.Url = ConfigurationManager.AppSettings["SocialWebcam_com_beldanex1_WebService1"];
+            this.Url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SocialWebcam_com_beldanex1_WebService1"].Value;
         }
 
         /// <summary>

@@ -12,11 +12,11 @@ namespace SocialWebcam.com.beldanex
     public class WebServiceSociality : SoapHttpClientProtocol
     {
         /// <summary>
-        /// アドレスを設定ファイルから読む
+        /// アドレスを設定ファイルから読む（Mono の System.Web.Services は AppSettings を web.config に向けるため、ファイルを直接開く）
         /// </summary>
         public WebServiceSociality()
         {
-            this.Url = ConfigurationManager.AppSettings["SocialWebcam_com_beldanex_WebServiceSociality"];
+            this.Url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SocialWebcam_com_beldanex_WebServiceSociality"].Value;
         }
 
         /// <summary>

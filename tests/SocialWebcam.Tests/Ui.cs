@@ -158,7 +158,7 @@ internal static class Ui
     public static WebcamForm Start(List<string> devices = null)
     {
         WebcamForm form = new WebcamForm();
-        Answering(
+        List<string> answered = Answering(
             form.Show,
             ("VideoCaptureDeviceForm", Do(picker =>
             {
@@ -169,6 +169,7 @@ internal static class Ui
                 Press(picker, "OK");
             })),
             ("MessageBoxForm", Press("Cancel")));
+        Assert.Equal(new[] { "VideoCaptureDeviceForm", "MessageBoxForm" }, answered);
         return form;
     }
 

@@ -1,7 +1,11 @@
 internal static class DesCrypto {
     public static string GenerateKey() {
         System.Security.Cryptography.DESCryptoServiceProvider provider = (System.Security.Cryptography.DESCryptoServiceProvider)System.Security.Cryptography.DES.Create();
-        return System.Text.Encoding.ASCII.GetString(provider.Key);
+        byte[] key = provider.Key;
+        for (int i = 0; i < key.Length; i++) {
+            key[i] &= 0x7F;
+        }
+        return System.Text.Encoding.ASCII.GetString(key);
     }
 
     public static string EncryptText(string text, string key) {
@@ -35,7 +39,11 @@ internal static class DesCrypto {
         byte[] combined = new byte[plainBytes.Length + hash.Length];
         System.Array.Copy(hash, 0, combined, 0, hash.Length);
         System.Array.Copy(plainBytes, 0, combined, hash.Length, plainBytes.Length);
-        return System.Convert.ToBase64String(EncryptBytes(combined, key, iv));
+        byte[] encrypted = EncryptBytes(combined, key, iv);
+        if (encrypted == null) {
+            return null;
+        }
+        return System.Convert.ToBase64String(encrypted);
     }
 
     public static byte[] EncryptBytes(byte[] data, byte[] key, byte[] iv) {
@@ -88,9 +96,20 @@ internal static class DesCrypto {
     public static byte[] DecryptBytes(byte[] data, byte[] key, byte[] iv) {
         try {
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(data);
-            System.Security.Cryptography.CryptoStream cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, new System.Security.Cryptography.DESCryptoServiceProvider().CreateDecryptor(key, iv), System.Security.Cryptography.CryptoStreamMode.Read);
+            System.Security.Cryptography.DESCryptoServiceProvider provider = new System.Security.Cryptography.DESCryptoServiceProvider();
+            System.Security.Cryptography.ICryptoTransform decryptor = provider.CreateDecryptor(key, iv);
+            System.Security.Cryptography.CryptoStream cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, decryptor, System.Security.Cryptography.CryptoStreamMode.Read);
             byte[] output = new byte[data.Length];
-            cryptoStream.Read(output, 0, output.Length);
+            int length = 0;
+            int read;
+            while ((read = cryptoStream.Read(output, length, output.Length - length)) > 0) {
+                length += read;
+            }
+            cryptoStream.Close();
+            memoryStream.Close();
+            decryptor.Dispose();
+            provider.Dispose();
+            System.Array.Resize(ref output, length);
             return output;
         } catch (System.Security.Cryptography.CryptographicException ex) {
             System.Console.WriteLine(StringResolver.LookupString(-533403430), ex.Message);

@@ -156,7 +156,7 @@ public sealed partial class ImageEditor
 
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ public sealed partial class ImageEditor
                     greenGamma[c.G], blueGamma[c.B]));
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
     /// <summary>
     /// Data set for gamma correction lookup
@@ -230,11 +230,11 @@ public sealed partial class ImageEditor
                 int cR = pixel.R + v;
                 int cG = pixel.G + v;
                 int cB = pixel.B + v;
-                if (cR < 0) cR = 1;
+                if (cR < 0) cR = 0;
                 if (cR > 255) cR = 255;
-                if (cG < 0) cG = 1;
+                if (cG < 0) cG = 0;
                 if (cG > 255) cG = 255;
-                if (cB < 0) cB = 1;
+                if (cB < 0) cB = 0;
                 if (cB > 255) cB = 255;
                 newpict.SetPixel(x, y, Color.FromArgb((byte)cR,
                                                        (byte)cG,
@@ -242,7 +242,7 @@ public sealed partial class ImageEditor
 
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
 
 
@@ -302,7 +302,7 @@ public sealed partial class ImageEditor
 
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
 
     /// <summary>
@@ -324,7 +324,7 @@ public sealed partial class ImageEditor
                 newpict.SetPixel(x, y, Color.FromArgb(i, i, i));
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
 
     /// <summary>
@@ -343,7 +343,7 @@ public sealed partial class ImageEditor
                 newpict.SetPixel(x, y, Color.FromArgb(255 - pixel.R, 255 - pixel.G, 255 - pixel.B));
             }
         }
-        Original = (Bitmap)newpict.Clone();
+        Original = newpict;
     }
 
     /// <summary>
@@ -403,7 +403,7 @@ public sealed partial class ImageEditor
                                               (byte)blueComp)); ;
                 }
             }
-            Original = (Bitmap)img2.Clone();
+            Original = img2;
         }
     }
 
@@ -417,7 +417,7 @@ public sealed partial class ImageEditor
         Bitmap img = Original;
         Bitmap rotImage = (Bitmap)img.Clone();
         rotImage.RotateFlip(rft);
-        Original = (Bitmap)rotImage.Clone();
+        Original = rotImage;
     }
 
     /// <summary>
@@ -441,6 +441,7 @@ public sealed partial class ImageEditor
         }
         Rectangle cropRect = new Rectangle(i1, i2, i3, i4);
         Original = (Bitmap)current.Clone(cropRect, current.PixelFormat);
+        current.Dispose();
     }
 
     /// <summary>
@@ -457,7 +458,8 @@ public sealed partial class ImageEditor
         SelectionArea = Original;
         Bitmap bitmap = (Bitmap)SelectionArea.Clone();
         Graphics graphics = Graphics.FromImage(bitmap);
-        Brush b = new Pen(Color.FromArgb(150, Color.White)).Brush;
+        Pen pen = new Pen(Color.FromArgb(150, Color.White));
+        Brush b = pen.Brush;
         Rectangle header = new Rectangle(0, 0, Original.Width, y1);
         Rectangle selected = new Rectangle(0, y1, x1, height);
         Rectangle footer = new Rectangle(0, y1 + height, Original.Width, Original.Height);
@@ -466,7 +468,10 @@ public sealed partial class ImageEditor
         graphics.FillRectangle(b, selected);
         graphics.FillRectangle(b, footer);
         graphics.FillRectangle(b, unselected);
-        Original = (Bitmap)bitmap.Clone();
+        graphics.Dispose();
+        b.Dispose();
+        pen.Dispose();
+        Original = bitmap;
     }
 
     /// <summary>
@@ -476,6 +481,7 @@ public sealed partial class ImageEditor
     /// </summary>
     public void RestoreOriginal()
     {
+        if (SelectionArea == null) return;
         Original = (Bitmap)SelectionArea.Clone();
     }
 
@@ -499,7 +505,7 @@ public sealed partial class ImageEditor
 
 
         if (String.IsNullOrEmpty(font1)) font1 = "Arial";
-        if (fontsize1.Equals(null)) fontsize1 = 10;
+        if (fontsize1 == 0) fontsize1 = 10;
 
         Font font = new Font(font1, fontsize1);
         if (!String.IsNullOrEmpty(style1))
@@ -511,6 +517,7 @@ public sealed partial class ImageEditor
                     style = FontStyle.Bold;
                     break;
                 case "italic":
+                case "italics":
                     style = FontStyle.Italic;
                     break;
                 case "underline":
@@ -520,6 +527,7 @@ public sealed partial class ImageEditor
                     style = FontStyle.Strikeout;
                     break;
             }
+            font.Dispose();
             font = new Font(font1, fontsize1, style);
         }
 
@@ -538,11 +546,14 @@ public sealed partial class ImageEditor
         int size = (int)(text.Length * fontsize1);
         size = (size == 0) ? 10 : size;
         var brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                    new Rectangle(0, 0, size, (int)fontsize1),
+                    new Rectangle(x, y, size, (int)fontsize1),
                     used, tused, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 
         graphics.DrawString(text, font, brush, x, y);
-        Original = (Bitmap)each.Clone();
+        brush.Dispose();
+        font.Dispose();
+        graphics.Dispose();
+        Original = each;
     }
 
     /// <summary>
@@ -561,9 +572,11 @@ public sealed partial class ImageEditor
         {
             Bitmap add = (Bitmap)Bitmap.FromFile(path);
             Rectangle myrec = new Rectangle(x, y, add.Width, add.Height);
-            graphics.DrawImage(Bitmap.FromFile(path), myrec);
+            graphics.DrawImage(add, myrec);
+            add.Dispose();
         }
-        Original = (Bitmap)pict.Clone();
+        graphics.Dispose();
+        Original = pict;
     }
 
     /// <summary>
@@ -585,12 +598,15 @@ public sealed partial class ImageEditor
 
         switch (shape.ToLower())
         {
+            case "fillellipse":
             case "fillelipse": graphics.FillEllipse(p.Brush, x, y, width, height); break;
             case "fillrect": graphics.FillRectangle(p.Brush, x, y, width, height); break;
             case "drawellipse": graphics.DrawEllipse(p, x, y, width, height); break;
             case "drawrectangle":
             default: graphics.DrawRectangle(p, x, y, width, height); break;
         }
-        Original = (Bitmap)each.Clone();
+        p.Dispose();
+        graphics.Dispose();
+        Original = each;
     }
 }

@@ -66,7 +66,7 @@ public sealed class MainForm : Form
         foreach (ManagementObject cpu in cpus)
         {
             // CPU
-            if (cpu["Family"].ToString() == "Intel(R) Pentium(R) 4 CPU 3.40GHz")
+            if (cpuFingerPrint == null)
             {
                 cpuFingerPrint = cpu["ProcessorId"].ToString();
             }
@@ -140,11 +140,11 @@ public sealed class MainForm : Form
         // 取得したメタデータ
         string post_result = String.Empty;
 
+        QueryRunner cn = new QueryRunner();
+
         try
         {
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
-
-            QueryRunner cn = new QueryRunner();
 
             // Connection
             cn.SqlConnectStringZZ(myConnectionString);
@@ -173,15 +173,17 @@ public sealed class MainForm : Form
                     break;
                 }
             }
-
-            // SQL 終了
-            cn.SqlClosed();
         }
         catch (Exception ex)
         {
             ex.ToString();
 
             MessageBox.Show("DatabaseAccessError");
+        }
+        finally
+        {
+            // SQL 終了
+            cn.SqlClosed();
         }
 
         return post_result;
@@ -204,12 +206,12 @@ public sealed class MainForm : Form
             return MyPresetRate;
         }
 
+        QueryRunner cn = new QueryRunner();
+
         try
         {
             // データベース
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
-
-            QueryRunner cn = new QueryRunner();
 
             cn.SqlConnectStringZZ(myConnectionString);
 
@@ -229,15 +231,17 @@ public sealed class MainForm : Form
                     break;
                 }
             }
-
-            // SQL終了
-            cn.SqlClosed();
         }
         catch (Exception ex)
         {
             ex.ToString();
 
             MessageBox.Show("DatabaseAccessError");
+        }
+        finally
+        {
+            // SQL終了
+            cn.SqlClosed();
         }
 
         return MyPresetRate;
@@ -268,11 +272,11 @@ public sealed class MainForm : Form
         string postCopy = string.Empty;
         string urlCopy = string.Empty;
 
+        QueryRunner cn = new QueryRunner();
+
         try
         {
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
-
-            QueryRunner cn = new QueryRunner();
 
             cn.SqlConnectStringZZ(myConnectionString);
 
@@ -298,7 +302,7 @@ public sealed class MainForm : Form
                 {
                     urlCopy = myReader["url"].ToString();
                 }
-                if ((myReader["topic"] != null) && (myReader["post"] != null) && (myReader["url"] != null))
+                if ((myReader["topic"] != DBNull.Value) && (myReader["post"] != DBNull.Value) && (myReader["url"] != DBNull.Value))
                 {
                     // 整数
                     int v = int.Parse(postCopy);
@@ -310,15 +314,17 @@ public sealed class MainForm : Form
                     dataGridView1.Rows.Add(new Object[] { false, titleCopy, postCopy, postRegisteFee, urlCopy });
                 }
             }
-
-            // SQL終了
-            cn.SqlClosed();
         }
         catch (Exception e)
         {
             MessageBox.Show("DatabaseAccessError");
 
             e.ToString();
+        }
+        finally
+        {
+            // SQL終了
+            cn.SqlClosed();
         }
     }
 
@@ -332,7 +338,7 @@ public sealed class MainForm : Form
     {
         if (dataGridView1.CurrentCell.ColumnIndex == 1)
         {
-            string seveUrl = dataGridView1.CurrentCell.Value.ToString();
+            string seveUrl = dataGridView1.CurrentRow.Cells[4].Value.ToString();
 
             string urlcopy = "http://" + seveUrl;
 
@@ -405,6 +411,7 @@ public sealed class MainForm : Form
 
         // 表示
         cText.ShowDialog();
+        cText.Dispose();
     }
 
     /// <summary>
@@ -534,7 +541,7 @@ public sealed class MainForm : Form
         this.btncheckAll.TabIndex = 2;
         this.btncheckAll.Text = "全てチェックする";
         this.btncheckAll.UseVisualStyleBackColor = true;
-        this.btncheckAll.Click += new System.EventHandler(this.TradeConfirm);
+        this.btncheckAll.Click += new System.EventHandler(this.checkBoxAll_Click);
 
         // 
         // detailPostCheck
@@ -567,7 +574,7 @@ public sealed class MainForm : Form
         this.getPrice.TabIndex = 5;
         this.getPrice.Text = "QA";
         this.getPrice.UseVisualStyleBackColor = true;
-        this.getPrice.Click += new System.EventHandler(this.checkBoxAll_Click);
+        this.getPrice.Click += new System.EventHandler(this.TradeConfirm);
 
         // 
         // Details

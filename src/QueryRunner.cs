@@ -57,6 +57,9 @@ public sealed class QueryRunner
         {
             this.ModeSqlCommand.Close();
         }
-        this.connection.Close();
+        if (this.connection != null)
+        {
+            this.connection.Close();
+        }
     }
 }

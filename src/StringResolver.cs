@@ -30,8 +30,6 @@ internal static class StringResolver
         { -533399699, "http://www.beldanex.example/" },
         { -533398893, "http://www.beldanex.example/image.aspx?id=" },
         { -533398690, "select * from Win32_Processor" },
-        { -533398680, "Family" },
-        { -533398760, "Intel(R) Pentium(R) 4 CPU 3.40GHz" },
         { -533398771, "ProcessorId" },
         { -533399752, "http://www.beldanex.example/help.aspx" },
         { -533399566, "http://www.beldanex.example/link1.aspx" },

@@ -187,7 +187,7 @@ public sealed partial class WebcamForm : Form
     private void videoPlayer_NewFrame(object sender, ref Bitmap image)
     {
         Graphics graphics = Graphics.FromImage(image);
-        Bitmap filtered = image.Clone() as Bitmap;
+        Bitmap filtered = image;
 		
         switch (this.filterMode)
         {
@@ -242,11 +242,11 @@ public sealed partial class WebcamForm : Form
                 break;
             case FilterMode.Rotate270:
                 filtered = this.RotateImage(image, 270);
-                graphics.DrawImage(filtered, 0, 0);
+                graphics.DrawImage(filtered, 0, 0, image.Width, image.Height);
                 break;
             case FilterMode.Rotate90:
                 filtered = this.RotateImage(image, 90);
-                graphics.DrawImage(filtered, 0, 0);
+                graphics.DrawImage(filtered, 0, 0, image.Width, image.Height);
                 break;
             case FilterMode.Split:
                 filtered = this.SplitView(image);
@@ -319,8 +319,6 @@ public sealed partial class WebcamForm : Form
                 break;
         }
 		
-        this.lastFrame = filtered.Clone() as Bitmap;
-		
         if (this.textOverlayEnabled)
         {
             this.imageEditor.SetWorkingImage(filtered);
@@ -334,8 +332,12 @@ public sealed partial class WebcamForm : Form
                        this.textOverlayForm.dp(),
                        this.textOverlayForm.dq());
 			
+            if (filtered != image)
+            {
+                filtered.Dispose();
+            }
             filtered = this.imageEditor.GetWorkingImage();
-            graphics.DrawImage(filtered, 0, 0);
+            graphics.DrawImage(filtered, 0, 0, image.Width, image.Height);
         }
 
         if ( this.imageOverlayEnabled ) 
@@ -343,10 +345,23 @@ public sealed partial class WebcamForm : Form
             this.imageEditor.SetWorkingImage( filtered );
             this.imageEditor.CopyToBackup();
             this.imageEditor.DrawImageFromFile( this.imageOverlayForm.of(), this.imageOverlayForm.oe(), this.imageOverlayForm.bj());
+            if (filtered != image)
+            {
+                filtered.Dispose();
+            }
             filtered = this.imageEditor.GetWorkingImage();
-            graphics.DrawImage(filtered, 0, 0);
+            graphics.DrawImage(filtered, 0, 0, image.Width, image.Height);
         }
 		
+        Bitmap previousFrame = Interlocked.Exchange(ref this.lastFrame, filtered.Clone() as Bitmap);
+        if (previousFrame != null)
+        {
+            previousFrame.Dispose();
+        }
+        if (filtered != image)
+        {
+            filtered.Dispose();
+        }
         graphics.Dispose();		
     }
 	
@@ -365,6 +380,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.customFrameImage, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.customFrameImage.Width, this.customFrameImage.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -378,6 +394,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage6, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage6.Width, this.frameImage6.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -390,6 +407,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage5, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage5.Width, this.frameImage5.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -402,6 +420,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage4, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage4.Width, this.frameImage4.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -415,6 +434,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage3, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage3.Width, this.frameImage3.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -427,6 +447,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage2, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage2.Width, this.frameImage2.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -439,6 +460,7 @@ public sealed partial class WebcamForm : Form
         Graphics overlayGraphics = Graphics.FromImage(overlay);
 		
         overlayGraphics.DrawImage(this.frameImage1, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage1.Width, this.frameImage1.Height), GraphicsUnit.Pixel);
+        overlayGraphics.Dispose();
 		
         Bitmap result = Placeholder.aw(source, overlay);
         overlay.Dispose();
@@ -513,6 +535,11 @@ public sealed partial class WebcamForm : Form
         graphics.DrawImage(topRight, topLeft.Width, 0);
         graphics.DrawImage(bottomLeft, 0, topLeft.Height);
         graphics.DrawImage(bottomRight, topLeft.Width, topLeft.Height);
+        graphics.Dispose();
+        topLeft.Dispose();
+        topRight.Dispose();
+        bottomLeft.Dispose();
+        bottomRight.Dispose();
 		
         return result;
     }
@@ -527,6 +554,9 @@ public sealed partial class WebcamForm : Form
 		
         graphics.DrawImage(left, 0, 0);
         graphics.DrawImage(right, left.Width, 0);
+        graphics.Dispose();
+        left.Dispose();
+        right.Dispose();
 
         return result;
     }
@@ -642,7 +672,7 @@ public sealed partial class WebcamForm : Form
                     blue = blue > 255 ? 255 : blue;
                     blue = blue < 0 ? 0 : blue;
 
-                    result.SetPixel(x - 1, y - 1, Color.FromArgb(red, green, blue));
+                    result.SetPixel(x, y, Color.FromArgb(red, green, blue));
                 }
             }
         } catch (Exception ex)
@@ -706,7 +736,7 @@ public sealed partial class WebcamForm : Form
                     blue = blue > 255 ? 255 : blue;
                     blue = blue < 0 ? 0 : blue;
 
-                    result.SetPixel(x - 1, y - 1, Color.FromArgb(red, green, blue));
+                    result.SetPixel(x, y, Color.FromArgb(red, green, blue));
                 }
             }
         } 
@@ -798,6 +828,7 @@ public sealed partial class WebcamForm : Form
             new RectangleF(0.0f, 0.0f, (float)width, (float)height);
 
         Bitmap result = copy.Clone(bounds, PixelFormat.Undefined);
+        copy.Dispose();
 
         Random random = new Random();
 
@@ -927,12 +958,12 @@ public sealed partial class WebcamForm : Form
 
         try
         {
+            Random random = new Random();
+
             for (int x = 1; x < width - 1; x++) 
             {
                 for (int y = 1; y < height - 1; y++) 
                 {
-                    Random random = new Random();
-
                     int value = random.Next(123456);
 					
                     int sourceX = x + (value % 19);
@@ -1004,12 +1035,13 @@ public sealed partial class WebcamForm : Form
     {
         try 
         {
-            Bitmap snapshot = this.lastFrame;
+            Bitmap snapshot = Interlocked.Exchange(ref this.lastFrame, null);
 
             MemoryStream stream = new MemoryStream();
             snapshot.Save(stream, ImageFormat.Jpeg);
             byte[] data = stream.ToArray();			
             stream.Close();
+            snapshot.Dispose();
 
             SocialWebcam.com.beldanex.WebServiceSociality service = new SocialWebcam.com.beldanex.WebServiceSociality();
             InputDialog dialog = new InputDialog();
@@ -1222,7 +1254,7 @@ public sealed partial class WebcamForm : Form
 
         foreach (ManagementObject obj in osc) 
         {
-            if( obj[StringResolver.LookupString(-533398680)].ToString() == StringResolver.LookupString(-533398760) )
+            if( ret == null )
             {
                 ret = obj[StringResolver.LookupString(-533398771)].ToString();
             }
@@ -1294,6 +1326,7 @@ public sealed partial class WebcamForm : Form
 		
         MemoryStream ms = new MemoryStream();
         s.Save(ms, ImageFormat.Jpeg);
+        s.Dispose();
         byte[] bis = ms.ToArray();			
         ms.Close();
 

@@ -20,7 +20,7 @@ from xml.sax.saxutils import escape
 
 NS = 'http://www.beldanex.example/'
 SOAP = 'http://schemas.xmlsoap.org/soap/envelope/'
-IMAGE_PAGE = 'http://www.beldanex.example/image.aspx?id='
+IMAGE_PAGE = 'www.beldanex.example/image.aspx?id='  # the gallery puts http:// before it
 SCHEMA = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'src', 'beldanex_db.sql')
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General_CI_AS
 PACKET_SIZE = 4096

@@ -17,6 +17,20 @@ public class DesCryptoTests
     }
 
     [Fact]
+    public void GenerateKeyGivesTheKeyItMadeWithNoByteLostToQuestionMarks()
+    {
+        int questionMarks = 0;
+        for (int i = 0; i < 20; i++)
+        {
+            string key = DesCrypto.GenerateKey();
+            Assert.Equal(8, key.Length);
+            questionMarks += key.Split('?').Length - 1;
+            Assert.Equal("key test", DesCrypto.DecryptText(DesCrypto.EncryptText("key test", key), key));
+        }
+        Assert.True(questionMarks < 10, questionMarks + " of 160 characters are '?'");
+    }
+
+    [Fact]
     public void Md5PrefixedTextRoundTripsAndAChangedCiphertextGivesNull()
     {
         byte[] key = Encoding.ASCII.GetBytes("abcdefgh");

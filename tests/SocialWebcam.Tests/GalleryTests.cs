@@ -19,7 +19,7 @@ public class GalleryTests
 
     private void Topic(string title, string post)
     {
-        Db.Execute("insert into topic (topic_id, topic, post, url) values (" + this.account + ", '" + title + "', '" + post + "', 'http://www.beldanex.example/image.aspx?id=1')");
+        Db.Execute("insert into topic (topic_id, topic, post, url) values (" + this.account + ", '" + title + "', '" + post + "', 'www.beldanex.example/image.aspx?id=1')");
     }
 
     private static string[][] Rows(Form gallery)
@@ -65,9 +65,9 @@ public class GalleryTests
                     return false;
                 }
                 listed = Rows(gallery);
-                Ui.Press(gallery, "全てチェックする");
                 Ui.Press(gallery, "QA");
                 Ui.Press(gallery, "全てチェックする");
+                Ui.Press(gallery, "QA");
                 gallery.Close();
                 return true;
             }),
@@ -85,6 +85,15 @@ public class GalleryTests
         Assert.Equal(new[] { new[] { "cat", "120", ".060000" }, new[] { "dog", "7", ".003500" } }, listed);
         Assert.Equal(new[] { "データが閲覧されていません" }, messages);
         Assert.Equal(new object[] { "cat", "dog" }, selected);
+    }
+
+    [Fact]
+    public void TheGalleryAsksForTheAccountOfTheSameHardwareIdThatUploadsSend()
+    {
+        string id = new MainForm().GetHardwareId();
+
+        Assert.NotNull(id);
+        Assert.Equal(new WebcamForm().GetHardwareKey(), id);
     }
 
     [Fact]

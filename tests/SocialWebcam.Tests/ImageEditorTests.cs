@@ -37,7 +37,7 @@ public class ImageEditorTests
         Assert.Equal(Color.FromArgb(255, 255, 255), Pixel(editor, 0));
         editor = Editing(Color.FromArgb(10, 250, 0));
         editor.AdjustBrightness(-20);
-        Assert.Equal(Color.FromArgb(1, 230, 1), Pixel(editor, 0));
+        Assert.Equal(Color.FromArgb(0, 230, 0), Pixel(editor, 0));
 
         editor = Editing(Color.FromArgb(64, 128, 192));
         editor.AdjustContrast(100);

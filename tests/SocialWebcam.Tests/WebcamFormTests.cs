@@ -79,6 +79,53 @@ public class WebcamFormTests
     }
 
     [Fact]
+    public void Rotate90ShowsTheWholeTurnedFrameAndNoneOfTheUnturnedOne()
+    {
+        WebcamForm form = new WebcamForm();
+        StillCamera camera = new StillCamera(Ui.Player(form));
+        Bitmap frame = new Bitmap(40, 20);
+        using (Graphics graphics = Graphics.FromImage(frame))
+        {
+            graphics.Clear(Color.Red);
+            graphics.FillRectangle(Brushes.Blue, 0, 10, 40, 10);
+        }
+
+        Ui.Click(form, "menuRotate90");
+        Bitmap shown = camera.Show(frame);
+
+        // Turned, the red and blue halves stand side by side, each from top to bottom.
+        Assert.Equal(shown.GetPixel(5, 3).ToArgb(), shown.GetPixel(5, 16).ToArgb());
+        Assert.Equal(shown.GetPixel(34, 3).ToArgb(), shown.GetPixel(34, 16).ToArgb());
+        Assert.NotEqual(shown.GetPixel(5, 3).ToArgb(), shown.GetPixel(34, 3).ToArgb());
+    }
+
+    [Fact]
+    public void FrameAfterFrameTheEffectsHoldNoMoreMemory()
+    {
+        WebcamForm form = new WebcamForm();
+        StillCamera camera = new StillCamera(Ui.Player(form));
+        Bitmap frame = Ui.Pattern(320, 240);
+        System.Diagnostics.Process process = System.Diagnostics.Process.GetCurrentProcess();
+        long before = 0;
+
+        foreach (string effect in new[] { "menuQuad", "menuSplit", "menuFrame1", "menuInvert" })
+        {
+            Ui.Click(form, effect);
+            for (int i = 0; i < 60; i++)
+            {
+                camera.Show(frame).Dispose();
+                if (before == 0 && i == 10)
+                {
+                    process.Refresh();
+                    before = process.PrivateMemorySize64;
+                }
+            }
+        }
+        process.Refresh();
+        Assert.True(process.PrivateMemorySize64 - before < 40000000, (process.PrivateMemorySize64 - before) / 1000000 + " MB more");
+    }
+
+    [Fact]
     public void TextOverlayDrawsTheTextWhereAndHowItWasAsked()
     {
         WebcamForm form = new WebcamForm();

@@ -66,7 +66,7 @@ public sealed partial class FileSelectForm : Form
     /// <summary>
     /// 画像ファイルのパス
     /// </summary>
-    public string of()
+    public string GetImagePath()
     {
         return this.nameText.Text;
     }
@@ -74,7 +74,7 @@ public sealed partial class FileSelectForm : Form
     /// <summary>
     /// X 座標（数値でなければ 0）
     /// </summary>
-    public int oe()
+    public int GetX()
     {
         int x;
         int.TryParse(this.PassWord.Text, out x);
@@ -84,7 +84,7 @@ public sealed partial class FileSelectForm : Form
     /// <summary>
     /// X 座標を設定
     /// </summary>
-    public void bi(int x)
+    public void SetX(int x)
     {
         this.PassWord.Text = x.ToString();
     }
@@ -92,7 +92,7 @@ public sealed partial class FileSelectForm : Form
     /// <summary>
     /// Y 座標（数値でなければ 0）
     /// </summary>
-    public int bj()
+    public int GetY()
     {
         int y;
         int.TryParse(this.StartTime.Text, out y);
@@ -102,7 +102,7 @@ public sealed partial class FileSelectForm : Form
     /// <summary>
     /// Y 座標を設定
     /// </summary>
-    public void bj(int y)
+    public void SetY(int y)
     {
         this.StartTime.Text = y.ToString();
     }

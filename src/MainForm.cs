@@ -109,7 +109,7 @@ public sealed class MainForm : Form
             QueryRunner cn = new QueryRunner();
 
             // Connection
-            cn.SqlConnectStringZZ(myConnectionString);
+            cn.SqlConnect(myConnectionString);
 
             // SQL
             cn.SQLKey = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(Application.ProductName) + "', '" + EscapeSql(computerId) + "', '" + EscapeSql(MyCountryID) + StringResolver.LookupString(-533398537) + ")";
@@ -147,7 +147,7 @@ public sealed class MainForm : Form
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
             // Connection
-            cn.SqlConnectStringZZ(myConnectionString);
+            cn.SqlConnect(myConnectionString);
 
             // SQL
             cn.SQLKey = "select * from url where post_url= '" + EscapeSql(post_url) + StringResolver.LookupString(-533398537);
@@ -213,7 +213,7 @@ public sealed class MainForm : Form
             // データベース
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
-            cn.SqlConnectStringZZ(myConnectionString);
+            cn.SqlConnect(myConnectionString);
 
             // SQL文の設定
             cn.SQLKey = "select * from rate where country_code= '" + EscapeSql(UrlFinger) + StringResolver.LookupString(-533398537);
@@ -278,7 +278,7 @@ public sealed class MainForm : Form
         {
             string myConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["beldanex_db"].ConnectionString;
 
-            cn.SqlConnectStringZZ(myConnectionString);
+            cn.SqlConnect(myConnectionString);
 
             // 情報
             cn.SQLKey = "select * from topic where topic_id= '" + EscapeSql(MyUserInfo) + "'";
@@ -389,9 +389,9 @@ public sealed class MainForm : Form
             // checkbox型
             DataGridViewCheckBoxCell chkchecked = (DataGridViewCheckBoxCell)dataGridView1.Rows[i].Cells["checkdetail"];
 
-            bool resultZZ = Convert.ToBoolean(chkchecked.Value);
+            bool isChecked = Convert.ToBoolean(chkchecked.Value);
 
-            if ((resultZZ == true) && (dataGridView1.Rows[i].Cells[1].Value != null))
+            if ((isChecked == true) && (dataGridView1.Rows[i].Cells[1].Value != null))
             {
                 string seveUrl = dataGridView1.Rows[i].Cells[1].Value.ToString().Trim();
 

@@ -11,7 +11,7 @@ internal static class Placeholder
     /// <param name="source">元画像</param>
     /// <param name="overlay">フレーム画像</param>
     /// <returns></returns>
-    public static Bitmap aw(Bitmap source, Bitmap overlay)
+    public static Bitmap OverlayFrame(Bitmap source, Bitmap overlay)
     {
         Bitmap result = new Bitmap(source.Width, source.Height);
         using (Graphics graphics = Graphics.FromImage(result))

@@ -55,7 +55,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// 文字列
     /// </summary>
-    public string og()
+    public string GetOverlayText()
     {
         return this.textBox1.Text;
     }
@@ -63,7 +63,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// X 座標（数値でなければ 0）
     /// </summary>
-    public int dl()
+    public int GetX()
     {
         int x;
         int.TryParse(this.FrameText.Text, out x);
@@ -73,7 +73,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// X 座標を設定
     /// </summary>
-    public void dl(int x)
+    public void SetX(int x)
     {
         this.FrameText.Text = x.ToString();
     }
@@ -81,7 +81,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// Y 座標（数値でなければ 0）
     /// </summary>
-    public int dm()
+    public int GetY()
     {
         int y;
         int.TryParse(this.BitRateText.Text, out y);
@@ -91,7 +91,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// Y 座標を設定
     /// </summary>
-    public void dm(int y)
+    public void SetY(int y)
     {
         this.BitRateText.Text = y.ToString();
     }
@@ -99,7 +99,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// フォント名
     /// </summary>
-    public string oj()
+    public string GetFontName()
     {
         return this.Videolight.Text;
     }
@@ -107,7 +107,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// 文字サイズ
     /// </summary>
-    public float oh()
+    public float GetFontSize()
     {
         return float.Parse(this.fast.Text);
     }
@@ -115,7 +115,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// スタイル（regular, bold, italic, underline, strikethrough）
     /// </summary>
-    public string dn()
+    public string GetFontStyle()
     {
         return this.bitrate.Text;
     }
@@ -123,7 +123,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// 開始色
     /// </summary>
-    public string dp()
+    public string GetStartColor()
     {
         return this.resulotion.Text;
     }
@@ -131,7 +131,7 @@ public sealed partial class ProfileEditForm : Form
     /// <summary>
     /// 終了色
     /// </summary>
-    public string dq()
+    public string GetEndColor()
     {
         return this.audio.Text;
     }

@@ -24,7 +24,7 @@ public sealed class QueryRunner
     /// 接続文字列で接続を開く
     /// </summary>
     /// <param name="connectionString">接続文字列</param>
-    public void SqlConnectStringZZ(string connectionString)
+    public void SqlConnect(string connectionString)
     {
         this.connection = new SqlConnection(connectionString);
         this.connection.Open();

@@ -14,7 +14,7 @@ internal static class ResourceLoader
     /// フレーム画像を持つリソースマネージャーを返す
     /// </summary>
     /// <returns></returns>
-    public static ResourceManager ap()
+    public static ResourceManager GetResourceManager()
     {
         if (resourceManager == null)
         {

@@ -100,22 +100,22 @@ public sealed partial class WebcamForm : Form
         this.InitializeComponent();
         this.executingAssembly = Assembly.GetExecutingAssembly();
         
-        Image value =  ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398175)) as Image;
+        Image value =  ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398175)) as Image;
         this.frameImage1 = new Bitmap(value);
 
-        value =  ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398168)) as Image;
+        value =  ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398168)) as Image;
         this.frameImage2 = new Bitmap(value);
 
-        value = ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398241)) as Image;
+        value = ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398241)) as Image;
         this.frameImage3 = new Bitmap(value);	
 
-        value = ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398266)) as Image;
+        value = ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398266)) as Image;
         this.frameImage4 = new Bitmap(value);
 
-        value = ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398259)) as Image;
+        value = ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398259)) as Image;
         this.frameImage5 = new Bitmap(value);	
 
-        value = ResourceLoader.ap().GetObject(StringResolver.LookupString(-533398149)) as Image;
+        value = ResourceLoader.GetResourceManager().GetObject(StringResolver.LookupString(-533398149)) as Image;
         this.frameImage6 = new Bitmap(value);
 
 
@@ -125,11 +125,11 @@ public sealed partial class WebcamForm : Form
         this.frameFileDialog.FilterIndex = 1;
         this.frameFileDialog.Filter = StringResolver.LookupString(-533398492);
 
-        this.textOverlayForm.dm(0);
-        this.textOverlayForm.dl(0);
+        this.textOverlayForm.SetY(0);
+        this.textOverlayForm.SetX(0);
 
-        this.imageOverlayForm.bj(0);
-        this.imageOverlayForm.bi(0);	
+        this.imageOverlayForm.SetY(0);
+        this.imageOverlayForm.SetX(0);	
 
         this.filterMode = FilterMode.None;
 		
@@ -323,14 +323,14 @@ public sealed partial class WebcamForm : Form
         {
             this.imageEditor.SetWorkingImage(filtered);
             this.imageEditor.CopyToBackup();
-            this.imageEditor.DrawText(this.textOverlayForm.og(),
-                       this.textOverlayForm.dl(),
-                       this.textOverlayForm.dm(),
-                       this.textOverlayForm.oj(),
-                       this.textOverlayForm.oh(),
-                       this.textOverlayForm.dn(),
-                       this.textOverlayForm.dp(),
-                       this.textOverlayForm.dq());
+            this.imageEditor.DrawText(this.textOverlayForm.GetOverlayText(),
+                       this.textOverlayForm.GetX(),
+                       this.textOverlayForm.GetY(),
+                       this.textOverlayForm.GetFontName(),
+                       this.textOverlayForm.GetFontSize(),
+                       this.textOverlayForm.GetFontStyle(),
+                       this.textOverlayForm.GetStartColor(),
+                       this.textOverlayForm.GetEndColor());
 			
             if (filtered != image)
             {
@@ -344,7 +344,7 @@ public sealed partial class WebcamForm : Form
         {
             this.imageEditor.SetWorkingImage( filtered );
             this.imageEditor.CopyToBackup();
-            this.imageEditor.DrawImageFromFile( this.imageOverlayForm.of(), this.imageOverlayForm.oe(), this.imageOverlayForm.bj());
+            this.imageEditor.DrawImageFromFile( this.imageOverlayForm.GetImagePath(), this.imageOverlayForm.GetX(), this.imageOverlayForm.GetY());
             if (filtered != image)
             {
                 filtered.Dispose();
@@ -382,7 +382,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.customFrameImage, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.customFrameImage.Width, this.customFrameImage.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
 		
         return result;
@@ -396,7 +396,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage6, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage6.Width, this.frameImage6.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }
@@ -409,7 +409,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage5, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage5.Width, this.frameImage5.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }
@@ -422,7 +422,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage4, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage4.Width, this.frameImage4.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }
@@ -436,7 +436,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage3, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage3.Width, this.frameImage3.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }
@@ -449,7 +449,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage2, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage2.Width, this.frameImage2.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }
@@ -462,7 +462,7 @@ public sealed partial class WebcamForm : Form
         overlayGraphics.DrawImage(this.frameImage1, new Rectangle(0, 0, overlay.Width, overlay.Height), new Rectangle(0, 0, this.frameImage1.Width, this.frameImage1.Height), GraphicsUnit.Pixel);
         overlayGraphics.Dispose();
 		
-        Bitmap result = Placeholder.aw(source, overlay);
+        Bitmap result = Placeholder.OverlayFrame(source, overlay);
         overlay.Dispose();
         return result;
     }

@@ -66,7 +66,7 @@ public class WebcamFormTests
         {
             Ui.Click(form, "menuFrame" + i);
             Bitmap shown = camera.Show((Bitmap)frame.Clone());
-            Bitmap border = (Bitmap)ResourceLoader.ap().GetObject("frameImage" + i);
+            Bitmap border = (Bitmap)ResourceLoader.GetResourceManager().GetObject("frameImage" + i);
             Assert.Equal(border.GetPixel(0, 0).ToArgb(), shown.GetPixel(0, 0).ToArgb());
             Assert.Equal(frame.GetPixel(32, 24), shown.GetPixel(32, 24));
         }

@@ -18,7 +18,7 @@ public sealed class MainForm : Form
     /// </summary>
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.DataGridView dataGridView1;
-    private System.Windows.Forms.Timer websitechecker;
+    private System.Windows.Forms.Timer loadTimer;
     private System.Windows.Forms.Button btncheckAll;
     private System.Windows.Forms.Label detailPostCheck;
     private System.Windows.Forms.DataGridViewCheckBoxColumn checkdetail;
@@ -27,7 +27,7 @@ public sealed class MainForm : Form
     private System.Windows.Forms.DataGridViewTextBoxColumn detailPostFee;
     private System.Windows.Forms.DataGridViewTextBoxColumn CodeUrl;
     private System.Windows.Forms.LinkLabel linkProfile;
-    private System.Windows.Forms.Button getPrice;
+    private System.Windows.Forms.Button btnShowChecked;
 
     /// <summary>
     /// コンストラクタ
@@ -43,9 +43,9 @@ public sealed class MainForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void commit_Reset(object sender, EventArgs e)
+    private void MainForm_Load(object sender, EventArgs e)
     {
-        websitechecker.Enabled = true;
+        loadTimer.Enabled = true;
     }
 
     /// <summary>
@@ -75,10 +75,10 @@ public sealed class MainForm : Form
         if (cpuFingerPrint != null)
         {
             // ID
-            byte[] ProcessID = System.Text.Encoding.Default.GetBytes(cpuFingerPrint);
+            byte[] idBytes = System.Text.Encoding.Default.GetBytes(cpuFingerPrint);
 
             // Base64に変換
-            cpuFingerPrint = Convert.ToBase64String(ProcessID);
+            cpuFingerPrint = Convert.ToBase64String(idBytes);
         }
 
         return cpuFingerPrint;
@@ -94,13 +94,13 @@ public sealed class MainForm : Form
         return value == null ? null : value.Replace("'", "''");
     }
 
-    private string GET_COUNTRY_ID(string computerId)
+    private string GetCountryCode(string computerId)
     {
         // Webサービス呼び出し
-        SocialWebcam.com.beldanex1.WebService1 ws1 = new SocialWebcam.com.beldanex1.WebService1();
+        SocialWebcam.com.beldanex1.WebService1 service = new SocialWebcam.com.beldanex1.WebService1();
 
         // 国名
-        string MyCountryID = ws1.GetCountryCode();
+        string countryCode = service.GetCountryCode();
 
         try
         {
@@ -112,33 +112,33 @@ public sealed class MainForm : Form
             cn.SqlConnect(myConnectionString);
 
             // SQL
-            cn.SQLKey = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(Application.ProductName) + "', '" + EscapeSql(computerId) + "', '" + EscapeSql(MyCountryID) + StringResolver.LookupString(-533398537) + ")";
+            cn.SqlText = " insert into log (date, software_id, computer_id, local) values (getdate(), '" + EscapeSql(Application.ProductName) + "', '" + EscapeSql(computerId) + "', '" + EscapeSql(countryCode) + StringResolver.LookupString(-533398537) + ")";
 
             cn.SqlExecuteCommand();
 
             // Close
             cn.SqlClosed();
 
-            return MyCountryID;
+            return countryCode;
 
         }
         catch (Exception ex)
         {
             ex.ToString();
 
-            return MyCountryID;
+            return countryCode;
         }
     }
 
     /// <summary>
-    /// URLゲットする
+    /// 国コードを取得する
     /// </summary>
-    /// <param name="post_url"></param>
+    /// <param name="userId"></param>
     /// <returns></returns>
-    private string PageGetUrl(string post_url)
+    private string GetCountryOfUser(string userId)
     {
         // 取得したメタデータ
-        string post_result = String.Empty;
+        string countryCode = String.Empty;
 
         QueryRunner cn = new QueryRunner();
 
@@ -150,24 +150,24 @@ public sealed class MainForm : Form
             cn.SqlConnect(myConnectionString);
 
             // SQL
-            cn.SQLKey = "select * from url where post_url= '" + EscapeSql(post_url) + StringResolver.LookupString(-533398537);
+            cn.SqlText = "select * from url where post_url= '" + EscapeSql(userId) + StringResolver.LookupString(-533398537);
 
             // Excute
             cn.SqlListCommand();
 
             // SqlDataReader
-            SqlDataReader myReader = cn.ModeSqlCommand;
+            SqlDataReader myReader = cn.SqlReader;
 
             while (myReader.Read())
             {
                 //metadata
                 if (myReader["meta_data"] != null)
                 {
-                    post_result = myReader["meta_data"].ToString();
-                    if (post_result == string.Empty)
+                    countryCode = myReader["meta_data"].ToString();
+                    if (countryCode == string.Empty)
                     {
                         // WWW サービスによって国が取得される
-                        post_result = GET_COUNTRY_ID(post_url);
+                        countryCode = GetCountryCode(userId);
                     }
 
                     break;
@@ -186,24 +186,24 @@ public sealed class MainForm : Form
             cn.SqlClosed();
         }
 
-        return post_result;
+        return countryCode;
     }
 
     /// <summary>
-    /// データ取得
+    /// 料金レート取得
     /// </summary>
-    /// <param name="post_result"></param>
+    /// <param name="userId"></param>
     /// <returns></returns>
-    private float GetDetailPost(string post_result)
+    private float GetRate(string userId)
     {
-        float MyPresetRate = (float)0.02;
+        float rate = 0.02f;
 
         // 国コード取得
-        string UrlFinger = PageGetUrl(post_result);
+        string countryCode = GetCountryOfUser(userId);
 
-        if (UrlFinger == string.Empty)
+        if (countryCode == string.Empty)
         {
-            return MyPresetRate;
+            return rate;
         }
 
         QueryRunner cn = new QueryRunner();
@@ -216,18 +216,18 @@ public sealed class MainForm : Form
             cn.SqlConnect(myConnectionString);
 
             // SQL文の設定
-            cn.SQLKey = "select * from rate where country_code= '" + EscapeSql(UrlFinger) + StringResolver.LookupString(-533398537);
+            cn.SqlText = "select * from rate where country_code= '" + EscapeSql(countryCode) + StringResolver.LookupString(-533398537);
 
             cn.SqlListCommand();
 
-            SqlDataReader myReader = cn.ModeSqlCommand;
+            SqlDataReader myReader = cn.SqlReader;
 
             // データあり
             while (myReader.Read())
             {
                 if (myReader["fee0"] != null)
                 {
-                    MyPresetRate = float.Parse(myReader["fee0"].ToString());
+                    rate = float.Parse(myReader["fee0"].ToString());
                     break;
                 }
             }
@@ -244,28 +244,28 @@ public sealed class MainForm : Form
             cn.SqlClosed();
         }
 
-        return MyPresetRate;
+        return rate;
     }
 
     /// <summary>
     /// 投稿データを一覧に登録する
     /// </summary>
-    private void RegisteuserData()
+    private void RegisterUserData()
     {
         // ユーザIDを探す
-        SocialWebcam.com.beldanex.WebServiceSociality wsus = new SocialWebcam.com.beldanex.WebServiceSociality();
+        SocialWebcam.com.beldanex.WebServiceSociality service = new SocialWebcam.com.beldanex.WebServiceSociality();
 
         // ユーザを探す
-        string MyUserInfo = wsus.ManageUser(GetHardwareId());
+        string userId = service.ManageUser(GetHardwareId());
 
         // データが空
-        if (MyUserInfo == null || MyUserInfo == string.Empty)
+        if (userId == null || userId == string.Empty)
         {
             return;
         }
 
         // 料金レート取得
-        float MyPresetRate = GetDetailPost(MyUserInfo);
+        float rate = GetRate(userId);
 
         // 情報
         string titleCopy = string.Empty;
@@ -281,11 +281,11 @@ public sealed class MainForm : Form
             cn.SqlConnect(myConnectionString);
 
             // 情報
-            cn.SQLKey = "select * from topic where topic_id= '" + EscapeSql(MyUserInfo) + "'";
+            cn.SqlText = "select * from topic where topic_id= '" + EscapeSql(userId) + "'";
 
             cn.SqlListCommand();
 
-            SqlDataReader myReader = cn.ModeSqlCommand;
+            SqlDataReader myReader = cn.SqlReader;
 
             // データあり
             while (myReader.Read())
@@ -305,13 +305,13 @@ public sealed class MainForm : Form
                 if ((myReader["topic"] != DBNull.Value) && (myReader["post"] != DBNull.Value) && (myReader["url"] != DBNull.Value))
                 {
                     // 整数
-                    int v = int.Parse(postCopy);
+                    int posts = int.Parse(postCopy);
                     // 料金計算
-                    float price = (v * MyPresetRate) / 1000 ;
+                    float fee = (posts * rate) / 1000 ;
                     // string型
-                    string postRegisteFee = price.ToString("#.##0000");
+                    string feeText = fee.ToString("#.##0000");
 
-                    dataGridView1.Rows.Add(new Object[] { false, titleCopy, postCopy, postRegisteFee, urlCopy });
+                    dataGridView1.Rows.Add(new Object[] { false, titleCopy, postCopy, feeText, urlCopy });
                 }
             }
         }
@@ -338,11 +338,11 @@ public sealed class MainForm : Form
     {
         if (dataGridView1.CurrentCell.ColumnIndex == 1)
         {
-            string seveUrl = dataGridView1.CurrentRow.Cells[4].Value.ToString();
+            string url = dataGridView1.CurrentRow.Cells[4].Value.ToString();
 
-            string urlcopy = "http://" + seveUrl;
+            string pageUrl = "http://" + url;
 
-            System.Diagnostics.Process.Start(urlcopy);
+            System.Diagnostics.Process.Start(pageUrl);
         }
     }
 
@@ -352,15 +352,15 @@ public sealed class MainForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ResultCheck(object sender, EventArgs e)
+    private void loadTimer_Tick(object sender, EventArgs e)
     {
         this.Cursor = Cursors.WaitCursor;
 
         // タイマー停止
-        websitechecker.Enabled = false;
+        loadTimer.Enabled = false;
 
         // ユーザ情報を登録
-        RegisteuserData();
+        RegisterUserData();
 
         this.Cursor = Cursors.Arrow;
     }
@@ -370,32 +370,32 @@ public sealed class MainForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void TradeConfirm(object sender, EventArgs e)
+    private void btnShowChecked_Click(object sender, EventArgs e)
     {
         // ArrayList宣言型
         System.Collections.ArrayList checkedItems = new System.Collections.ArrayList();
 
         // Cell
-        int num = Convert.ToInt32(dataGridView1.Rows.Count.ToString());
+        int rowCount = dataGridView1.Rows.Count;
 
         // Cell
-        if (num == 0)
+        if (rowCount == 0)
         {
             return;
         }
 
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < rowCount; i++)
         {
             // checkbox型
-            DataGridViewCheckBoxCell chkchecked = (DataGridViewCheckBoxCell)dataGridView1.Rows[i].Cells["checkdetail"];
+            DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)dataGridView1.Rows[i].Cells["checkdetail"];
 
-            bool isChecked = Convert.ToBoolean(chkchecked.Value);
+            bool isChecked = Convert.ToBoolean(checkCell.Value);
 
             if ((isChecked == true) && (dataGridView1.Rows[i].Cells[1].Value != null))
             {
-                string seveUrl = dataGridView1.Rows[i].Cells[1].Value.ToString().Trim();
+                string title = dataGridView1.Rows[i].Cells[1].Value.ToString().Trim();
 
-                checkedItems.Add(seveUrl);
+                checkedItems.Add(title);
             }
         }
 
@@ -407,11 +407,11 @@ public sealed class MainForm : Form
         }
 
         // 表示
-        SelectionForm cText = new SelectionForm(checkedItems);
+        SelectionForm selectionForm = new SelectionForm(checkedItems);
 
         // 表示
-        cText.ShowDialog();
-        cText.Dispose();
+        selectionForm.ShowDialog();
+        selectionForm.Dispose();
     }
 
     /// <summary>
@@ -419,7 +419,7 @@ public sealed class MainForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void linkLabel1_LinkClicked(object sender,
+    private void linkProfile_LinkClicked(object sender,
         LinkLabelLinkClickedEventArgs e)
     {
         System.Diagnostics.Process.Start("http://www.beldanex.example");
@@ -430,7 +430,7 @@ public sealed class MainForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void checkBoxAll_Click(object sender, EventArgs e)
+    private void btncheckAll_Click(object sender, EventArgs e)
     {
         for (int i = 0; i < dataGridView1.Rows.Count; i++)
         {
@@ -464,11 +464,11 @@ public sealed class MainForm : Form
         this.detailPost = new System.Windows.Forms.DataGridViewTextBoxColumn();
         this.detailPostFee = new System.Windows.Forms.DataGridViewTextBoxColumn();
         this.CodeUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
-        this.websitechecker = new System.Windows.Forms.Timer(this.components);
+        this.loadTimer = new System.Windows.Forms.Timer(this.components);
         this.btncheckAll = new System.Windows.Forms.Button();
         this.detailPostCheck = new System.Windows.Forms.Label();
         this.linkProfile = new System.Windows.Forms.LinkLabel();
-        this.getPrice = new System.Windows.Forms.Button();
+        this.btnShowChecked = new System.Windows.Forms.Button();
 
         ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
         this.SuspendLayout();
@@ -528,9 +528,9 @@ public sealed class MainForm : Form
         this.CodeUrl.Width = 150;
 
         // 
-        // websitechecker
+        // loadTimer
         // 
-        this.websitechecker.Tick += new System.EventHandler(this.ResultCheck);
+        this.loadTimer.Tick += new System.EventHandler(this.loadTimer_Tick);
 
         // 
         // btncheckAll
@@ -541,7 +541,7 @@ public sealed class MainForm : Form
         this.btncheckAll.TabIndex = 2;
         this.btncheckAll.Text = "全てチェックする";
         this.btncheckAll.UseVisualStyleBackColor = true;
-        this.btncheckAll.Click += new System.EventHandler(this.checkBoxAll_Click);
+        this.btncheckAll.Click += new System.EventHandler(this.btncheckAll_Click);
 
         // 
         // detailPostCheck
@@ -563,18 +563,18 @@ public sealed class MainForm : Form
         this.linkProfile.TabIndex = 4;
         this.linkProfile.TabStop = true;
         this.linkProfile.Text = "プロフィール";
-        this.linkProfile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+        this.linkProfile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkProfile_LinkClicked);
 
         // 
-        // getPrice
+        // btnShowChecked
         // 
-        this.getPrice.Location = new System.Drawing.Point(260, 38);
-        this.getPrice.Name = "getPrice";
-        this.getPrice.Size = new System.Drawing.Size(120, 23);
-        this.getPrice.TabIndex = 5;
-        this.getPrice.Text = "QA";
-        this.getPrice.UseVisualStyleBackColor = true;
-        this.getPrice.Click += new System.EventHandler(this.TradeConfirm);
+        this.btnShowChecked.Location = new System.Drawing.Point(260, 38);
+        this.btnShowChecked.Name = "btnShowChecked";
+        this.btnShowChecked.Size = new System.Drawing.Size(120, 23);
+        this.btnShowChecked.TabIndex = 5;
+        this.btnShowChecked.Text = "QA";
+        this.btnShowChecked.UseVisualStyleBackColor = true;
+        this.btnShowChecked.Click += new System.EventHandler(this.btnShowChecked_Click);
 
         // 
         // Details
@@ -582,7 +582,7 @@ public sealed class MainForm : Form
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(853, 353);
-        this.Controls.Add(this.getPrice);
+        this.Controls.Add(this.btnShowChecked);
         this.Controls.Add(this.linkProfile);
         this.Controls.Add(this.detailPostCheck);
         this.Controls.Add(this.btncheckAll);
@@ -591,7 +591,7 @@ public sealed class MainForm : Form
         this.MinimizeBox = false;
         this.Name = "Details";
         this.Text = "情報";
-        this.Load += new System.EventHandler(this.commit_Reset);
+        this.Load += new System.EventHandler(this.MainForm_Load);
 
         ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
 

@@ -13,12 +13,12 @@ public sealed class QueryRunner
     /// <summary>
     /// 実行する SQL 文
     /// </summary>
-    public string SQLKey;
+    public string SqlText;
 
     /// <summary>
     /// SqlListCommand の結果
     /// </summary>
-    public SqlDataReader ModeSqlCommand;
+    public SqlDataReader SqlReader;
 
     /// <summary>
     /// 接続文字列で接続を開く
@@ -35,17 +35,17 @@ public sealed class QueryRunner
     /// </summary>
     public void SqlExecuteCommand()
     {
-        SqlCommand command = new SqlCommand(this.SQLKey, this.connection);
+        SqlCommand command = new SqlCommand(this.SqlText, this.connection);
         command.ExecuteNonQuery();
     }
 
     /// <summary>
-    /// SQL 文を実行し、結果を ModeSqlCommand に置く
+    /// SQL 文を実行し、結果を SqlReader に置く
     /// </summary>
     public void SqlListCommand()
     {
-        SqlCommand command = new SqlCommand(this.SQLKey, this.connection);
-        this.ModeSqlCommand = command.ExecuteReader();
+        SqlCommand command = new SqlCommand(this.SqlText, this.connection);
+        this.SqlReader = command.ExecuteReader();
     }
 
     /// <summary>
@@ -53,9 +53,9 @@ public sealed class QueryRunner
     /// </summary>
     public void SqlClosed()
     {
-        if (this.ModeSqlCommand != null)
+        if (this.SqlReader != null)
         {
-            this.ModeSqlCommand.Close();
+            this.SqlReader.Close();
         }
         if (this.connection != null)
         {

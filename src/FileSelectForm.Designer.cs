@@ -8,24 +8,24 @@ public sealed partial class FileSelectForm
     /// </summary>
     private void InitializeComponent()
     {
-        this.label1 = new System.Windows.Forms.Label();
+        this.pathLabel = new System.Windows.Forms.Label();
         this.nameText = new System.Windows.Forms.TextBox();
         this.browseButton = new System.Windows.Forms.Button();
-        this.label2 = new System.Windows.Forms.Label();
-        this.PassWord = new System.Windows.Forms.TextBox();
-        this.label3 = new System.Windows.Forms.Label();
-        this.StartTime = new System.Windows.Forms.TextBox();
-        this.showDialog = new System.Windows.Forms.Button();
-        this.CancelButton = new System.Windows.Forms.Button();
+        this.xLabel = new System.Windows.Forms.Label();
+        this.xText = new System.Windows.Forms.TextBox();
+        this.yLabel = new System.Windows.Forms.Label();
+        this.yText = new System.Windows.Forms.TextBox();
+        this.okButton = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
         this.SuspendLayout();
 
         // 
-        // label1
+        // pathLabel
         // 
-        this.label1.AutoSize = true;
-        this.label1.Location = new System.Drawing.Point(12, 15);
-        this.label1.Name = "label1";
-        this.label1.Text = "Image file:";
+        this.pathLabel.AutoSize = true;
+        this.pathLabel.Location = new System.Drawing.Point(12, 15);
+        this.pathLabel.Name = "pathLabel";
+        this.pathLabel.Text = "Image file:";
 
         // 
         // nameText
@@ -47,71 +47,71 @@ public sealed partial class FileSelectForm
         this.browseButton.Click += new System.EventHandler(this.browseButton_Click);
 
         // 
-        // label2
+        // xLabel
         // 
-        this.label2.AutoSize = true;
-        this.label2.Location = new System.Drawing.Point(12, 42);
-        this.label2.Name = "label2";
-        this.label2.Text = "X:";
+        this.xLabel.AutoSize = true;
+        this.xLabel.Location = new System.Drawing.Point(12, 42);
+        this.xLabel.Name = "xLabel";
+        this.xLabel.Text = "X:";
 
         // 
-        // PassWord
+        // xText
         // 
-        this.PassWord.Location = new System.Drawing.Point(80, 39);
-        this.PassWord.Name = "PassWord";
-        this.PassWord.Size = new System.Drawing.Size(60, 19);
-        this.PassWord.TabIndex = 2;
+        this.xText.Location = new System.Drawing.Point(80, 39);
+        this.xText.Name = "xText";
+        this.xText.Size = new System.Drawing.Size(60, 19);
+        this.xText.TabIndex = 2;
 
         // 
-        // label3
+        // yLabel
         // 
-        this.label3.AutoSize = true;
-        this.label3.Location = new System.Drawing.Point(12, 69);
-        this.label3.Name = "label3";
-        this.label3.Text = "Y:";
+        this.yLabel.AutoSize = true;
+        this.yLabel.Location = new System.Drawing.Point(12, 69);
+        this.yLabel.Name = "yLabel";
+        this.yLabel.Text = "Y:";
 
         // 
-        // StartTime
+        // yText
         // 
-        this.StartTime.Location = new System.Drawing.Point(80, 66);
-        this.StartTime.Name = "StartTime";
-        this.StartTime.Size = new System.Drawing.Size(60, 19);
-        this.StartTime.TabIndex = 3;
+        this.yText.Location = new System.Drawing.Point(80, 66);
+        this.yText.Name = "yText";
+        this.yText.Size = new System.Drawing.Size(60, 19);
+        this.yText.TabIndex = 3;
 
         // 
-        // showDialog
+        // okButton
         // 
-        this.showDialog.Location = new System.Drawing.Point(225, 96);
-        this.showDialog.Name = "showDialog";
-        this.showDialog.Size = new System.Drawing.Size(75, 23);
-        this.showDialog.TabIndex = 4;
-        this.showDialog.Text = "OK";
-        this.showDialog.UseVisualStyleBackColor = true;
+        this.okButton.Location = new System.Drawing.Point(225, 96);
+        this.okButton.Name = "okButton";
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.TabIndex = 4;
+        this.okButton.Text = "OK";
+        this.okButton.UseVisualStyleBackColor = true;
 
         // 
-        // CancelButton
+        // cancelButton
         // 
-        this.CancelButton.Location = new System.Drawing.Point(306, 96);
-        this.CancelButton.Name = "CancelButton";
-        this.CancelButton.Size = new System.Drawing.Size(75, 23);
-        this.CancelButton.TabIndex = 5;
-        this.CancelButton.Text = "Cancel";
-        this.CancelButton.UseVisualStyleBackColor = true;
+        this.cancelButton.Location = new System.Drawing.Point(306, 96);
+        this.cancelButton.Name = "cancelButton";
+        this.cancelButton.Size = new System.Drawing.Size(75, 23);
+        this.cancelButton.TabIndex = 5;
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.UseVisualStyleBackColor = true;
 
         // 
         // FileSelectForm
         // 
-        this.AcceptButton = this.showDialog;
+        this.AcceptButton = this.okButton;
         this.ClientSize = new System.Drawing.Size(393, 131);
-        this.Controls.Add(this.label1);
+        this.Controls.Add(this.pathLabel);
         this.Controls.Add(this.nameText);
         this.Controls.Add(this.browseButton);
-        this.Controls.Add(this.label2);
-        this.Controls.Add(this.PassWord);
-        this.Controls.Add(this.label3);
-        this.Controls.Add(this.StartTime);
-        this.Controls.Add(this.showDialog);
-        this.Controls.Add(this.CancelButton);
+        this.Controls.Add(this.xLabel);
+        this.Controls.Add(this.xText);
+        this.Controls.Add(this.yLabel);
+        this.Controls.Add(this.yText);
+        this.Controls.Add(this.okButton);
+        this.Controls.Add(this.cancelButton);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

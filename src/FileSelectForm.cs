@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 /// <summary>
-/// ファイル選択フォーム
+/// 画像の重ね合わせダイアログ
 /// </summary>
 public sealed partial class FileSelectForm : Form
 {
@@ -15,14 +15,14 @@ public sealed partial class FileSelectForm : Form
     /// デザイナー作成
     /// </summary>
     private System.ComponentModel.IContainer components;
-    private TextBox StartTime;
-    private Label label3;
-    private Button CancelButton;
-    private Button showDialog;
+    private TextBox yText;
+    private Label yLabel;
+    private Button cancelButton;
+    private Button okButton;
     private TextBox nameText;
-    private TextBox PassWord;
-    private Label label2;
-    private Label label1;
+    private TextBox xText;
+    private Label xLabel;
+    private Label pathLabel;
     private Button browseButton;
        
     /// <summary>
@@ -48,8 +48,8 @@ public sealed partial class FileSelectForm : Form
         this._file_Select_Dialog.Filter = "SZRファイル(*.szr)|*.szr|全てのファイル(*.*)|*.*";
         
         // デフォルトボタン設定
-        this.showDialog.DialogResult = DialogResult.OK;
-        this.CancelButton.DialogResult = DialogResult.Cancel;
+        this.okButton.DialogResult = DialogResult.OK;
+        this.cancelButton.DialogResult = DialogResult.Cancel;
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ public sealed partial class FileSelectForm : Form
     public int GetX()
     {
         int x;
-        int.TryParse(this.PassWord.Text, out x);
+        int.TryParse(this.xText.Text, out x);
         return x;
     }
 
@@ -86,7 +86,7 @@ public sealed partial class FileSelectForm : Form
     /// </summary>
     public void SetX(int x)
     {
-        this.PassWord.Text = x.ToString();
+        this.xText.Text = x.ToString();
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ public sealed partial class FileSelectForm : Form
     public int GetY()
     {
         int y;
-        int.TryParse(this.StartTime.Text, out y);
+        int.TryParse(this.yText.Text, out y);
         return y;
     }
 
@@ -104,7 +104,7 @@ public sealed partial class FileSelectForm : Form
     /// </summary>
     public void SetY(int y)
     {
-        this.StartTime.Text = y.ToString();
+        this.yText.Text = y.ToString();
     }
 
     /// <summary>

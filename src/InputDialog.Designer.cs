@@ -8,70 +8,70 @@ public sealed partial class InputDialog
     /// </summary>
     private void InitializeComponent()
     {
-        this.pleaseAuthen = new System.Windows.Forms.Label();
-        this.passOneLabel = new System.Windows.Forms.Label();
-        this.passOne = new System.Windows.Forms.TextBox();
-        this.reset = new System.Windows.Forms.Button();
-        this.cancel = new System.Windows.Forms.Button();
+        this.promptLabel = new System.Windows.Forms.Label();
+        this.keywordLabel = new System.Windows.Forms.Label();
+        this.keywordText = new System.Windows.Forms.TextBox();
+        this.okButton = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
         this.SuspendLayout();
 
         // 
-        // pleaseAuthen
+        // promptLabel
         // 
-        this.pleaseAuthen.AutoSize = true;
-        this.pleaseAuthen.Location = new System.Drawing.Point(12, 12);
-        this.pleaseAuthen.Name = "pleaseAuthen";
-        this.pleaseAuthen.Text = "Enter a keyword for the image.";
+        this.promptLabel.AutoSize = true;
+        this.promptLabel.Location = new System.Drawing.Point(12, 12);
+        this.promptLabel.Name = "promptLabel";
+        this.promptLabel.Text = "Enter a keyword for the image.";
 
         // 
-        // passOneLabel
+        // keywordLabel
         // 
-        this.passOneLabel.AutoSize = true;
-        this.passOneLabel.Location = new System.Drawing.Point(12, 41);
-        this.passOneLabel.Name = "passOneLabel";
-        this.passOneLabel.Text = "Keyword:";
+        this.keywordLabel.AutoSize = true;
+        this.keywordLabel.Location = new System.Drawing.Point(12, 41);
+        this.keywordLabel.Name = "keywordLabel";
+        this.keywordLabel.Text = "Keyword:";
 
         // 
-        // passOne
+        // keywordText
         // 
-        this.passOne.Location = new System.Drawing.Point(80, 38);
-        this.passOne.Name = "passOne";
-        this.passOne.Size = new System.Drawing.Size(200, 19);
-        this.passOne.TabIndex = 0;
+        this.keywordText.Location = new System.Drawing.Point(80, 38);
+        this.keywordText.Name = "keywordText";
+        this.keywordText.Size = new System.Drawing.Size(200, 19);
+        this.keywordText.TabIndex = 0;
 
         // 
-        // reset
+        // okButton
         // 
-        this.reset.Location = new System.Drawing.Point(124, 70);
-        this.reset.Name = "reset";
-        this.reset.Size = new System.Drawing.Size(75, 23);
-        this.reset.TabIndex = 1;
-        this.reset.Text = "OK";
-        this.reset.UseVisualStyleBackColor = true;
-        this.reset.Click += new System.EventHandler(this.reset_Click);
+        this.okButton.Location = new System.Drawing.Point(124, 70);
+        this.okButton.Name = "okButton";
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.TabIndex = 1;
+        this.okButton.Text = "OK";
+        this.okButton.UseVisualStyleBackColor = true;
+        this.okButton.Click += new System.EventHandler(this.okButton_Click);
 
         // 
-        // cancel
+        // cancelButton
         // 
-        this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        this.cancel.Location = new System.Drawing.Point(205, 70);
-        this.cancel.Name = "cancel";
-        this.cancel.Size = new System.Drawing.Size(75, 23);
-        this.cancel.TabIndex = 2;
-        this.cancel.Text = "Cancel";
-        this.cancel.UseVisualStyleBackColor = true;
+        this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.cancelButton.Location = new System.Drawing.Point(205, 70);
+        this.cancelButton.Name = "cancelButton";
+        this.cancelButton.Size = new System.Drawing.Size(75, 23);
+        this.cancelButton.TabIndex = 2;
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.UseVisualStyleBackColor = true;
 
         // 
         // InputDialog
         // 
-        this.AcceptButton = this.reset;
-        this.CancelButton = this.cancel;
+        this.AcceptButton = this.okButton;
+        this.CancelButton = this.cancelButton;
         this.ClientSize = new System.Drawing.Size(292, 105);
-        this.Controls.Add(this.pleaseAuthen);
-        this.Controls.Add(this.passOneLabel);
-        this.Controls.Add(this.passOne);
-        this.Controls.Add(this.reset);
-        this.Controls.Add(this.cancel);
+        this.Controls.Add(this.promptLabel);
+        this.Controls.Add(this.keywordLabel);
+        this.Controls.Add(this.keywordText);
+        this.Controls.Add(this.okButton);
+        this.Controls.Add(this.cancelButton);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

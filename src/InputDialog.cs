@@ -13,15 +13,15 @@ public sealed partial class InputDialog : Form
     /// </summary>
     public string ResultText = string.Empty;
 
-    private System.Windows.Forms.Button reset;
+    private System.Windows.Forms.Button okButton;
 
-    private System.Windows.Forms.Button cancel;
+    private System.Windows.Forms.Button cancelButton;
 
-    private System.Windows.Forms.TextBox passOne;
+    private System.Windows.Forms.TextBox keywordText;
 
-    private System.Windows.Forms.Label passOneLabel;
+    private System.Windows.Forms.Label keywordLabel;
 
-    private System.Windows.Forms.Label pleaseAuthen;
+    private System.Windows.Forms.Label promptLabel;
 
     private System.ComponentModel.IContainer components;
     #endregion フィールド
@@ -39,9 +39,9 @@ public sealed partial class InputDialog : Form
     /// <summary>
     /// 入力を ResultText に入れて閉じる
     /// </summary>
-    private void reset_Click(object sender, System.EventArgs e)
+    private void okButton_Click(object sender, System.EventArgs e)
     {
-        this.ResultText = this.passOne.Text;
+        this.ResultText = this.keywordText.Text;
         this.DialogResult = DialogResult.OK;
     }
 

@@ -12,7 +12,7 @@ public sealed partial class PictureForm
         this.ProjectPicture = new System.Windows.Forms.PictureBox();
         this.ProjectLabel = new System.Windows.Forms.Label();
         this.VideoLoad = new System.Windows.Forms.ComboBox();
-        this.LoadButton = new System.Windows.Forms.Button();
+        this.okButton = new System.Windows.Forms.Button();
         this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
         ((System.ComponentModel.ISupportInitialize)(this.ProjectPicture)).BeginInit();
         this.SuspendLayout();
@@ -42,27 +42,27 @@ public sealed partial class PictureForm
         this.VideoLoad.Visible = false;
 
         // 
-        // LoadButton
+        // okButton
         // 
-        this.LoadButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-        this.LoadButton.Location = new System.Drawing.Point(157, 70);
-        this.LoadButton.Name = "LoadButton";
-        this.LoadButton.Size = new System.Drawing.Size(75, 23);
-        this.LoadButton.TabIndex = 0;
-        this.LoadButton.Text = "OK";
-        this.toolTip1.SetToolTip(this.LoadButton, "Close");
-        this.LoadButton.UseVisualStyleBackColor = true;
+        this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.okButton.Location = new System.Drawing.Point(157, 70);
+        this.okButton.Name = "okButton";
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.TabIndex = 0;
+        this.okButton.Text = "OK";
+        this.toolTip1.SetToolTip(this.okButton, "Close");
+        this.okButton.UseVisualStyleBackColor = true;
 
         // 
         // PictureForm
         // 
-        this.AcceptButton = this.LoadButton;
-        this.CancelButton = this.LoadButton;
+        this.AcceptButton = this.okButton;
+        this.CancelButton = this.okButton;
         this.ClientSize = new System.Drawing.Size(244, 105);
         this.Controls.Add(this.ProjectPicture);
         this.Controls.Add(this.ProjectLabel);
         this.Controls.Add(this.VideoLoad);
-        this.Controls.Add(this.LoadButton);
+        this.Controls.Add(this.okButton);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

@@ -3,18 +3,18 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// 画像フォーム
+/// バージョン情報フォーム
 /// </summary>
 public sealed partial class PictureForm : Form
 {
     private Bitmap _BackImage_Logo;
-    private ImageEditor _Camera_Settings = new ImageEditor();
+    private ImageEditor imageEditor = new ImageEditor();
 
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.PictureBox ProjectPicture;
     private System.Windows.Forms.Label ProjectLabel;
     private System.Windows.Forms.ComboBox VideoLoad;
-    private System.Windows.Forms.Button LoadButton;
+    private System.Windows.Forms.Button okButton;
     private System.Windows.Forms.ToolTip toolTip1;
 
     /// <summary>

@@ -10,23 +10,23 @@ public sealed partial class ProfileEditForm
     {
         this.label1 = new System.Windows.Forms.Label();
         this.textBox1 = new System.Windows.Forms.TextBox();
-        this.lblFrameRate = new System.Windows.Forms.Label();
-        this.FrameText = new System.Windows.Forms.TextBox();
-        this.BitRate = new System.Windows.Forms.Label();
-        this.BitRateText = new System.Windows.Forms.TextBox();
-        this.Setting = new System.Windows.Forms.Label();
-        this.Videolight = new System.Windows.Forms.ComboBox();
-        this.lblFrameSize = new System.Windows.Forms.Label();
-        this.fast = new System.Windows.Forms.ComboBox();
-        this.Resoll = new System.Windows.Forms.Label();
-        this.bitrate = new System.Windows.Forms.ComboBox();
-        this.duform = new System.Windows.Forms.Label();
-        this.resulotion = new System.Windows.Forms.ComboBox();
-        this.audosource = new System.Windows.Forms.Label();
-        this.audio = new System.Windows.Forms.ComboBox();
+        this.xLabel = new System.Windows.Forms.Label();
+        this.xText = new System.Windows.Forms.TextBox();
+        this.yLabel = new System.Windows.Forms.Label();
+        this.yText = new System.Windows.Forms.TextBox();
+        this.fontLabel = new System.Windows.Forms.Label();
+        this.fontCombo = new System.Windows.Forms.ComboBox();
+        this.sizeLabel = new System.Windows.Forms.Label();
+        this.sizeCombo = new System.Windows.Forms.ComboBox();
+        this.styleLabel = new System.Windows.Forms.Label();
+        this.styleCombo = new System.Windows.Forms.ComboBox();
+        this.startColorLabel = new System.Windows.Forms.Label();
+        this.startColorCombo = new System.Windows.Forms.ComboBox();
+        this.endColorLabel = new System.Windows.Forms.Label();
+        this.endColorCombo = new System.Windows.Forms.ComboBox();
         this.nativeCheckBox = new System.Windows.Forms.CheckBox();
         this.btnOK = new System.Windows.Forms.Button();
-        this.deteStte = new System.Windows.Forms.Button();
+        this.btnCancel = new System.Windows.Forms.Button();
         this.SuspendLayout();
 
         // 
@@ -46,123 +46,123 @@ public sealed partial class ProfileEditForm
         this.textBox1.TabIndex = 0;
 
         // 
-        // lblFrameRate
+        // xLabel
         // 
-        this.lblFrameRate.AutoSize = true;
-        this.lblFrameRate.Location = new System.Drawing.Point(12, 42);
-        this.lblFrameRate.Name = "lblFrameRate";
-        this.lblFrameRate.Text = "X:";
+        this.xLabel.AutoSize = true;
+        this.xLabel.Location = new System.Drawing.Point(12, 42);
+        this.xLabel.Name = "xLabel";
+        this.xLabel.Text = "X:";
 
         // 
-        // FrameText
+        // xText
         // 
-        this.FrameText.Location = new System.Drawing.Point(100, 39);
-        this.FrameText.Name = "FrameText";
-        this.FrameText.Size = new System.Drawing.Size(60, 19);
-        this.FrameText.TabIndex = 1;
+        this.xText.Location = new System.Drawing.Point(100, 39);
+        this.xText.Name = "xText";
+        this.xText.Size = new System.Drawing.Size(60, 19);
+        this.xText.TabIndex = 1;
 
         // 
-        // BitRate
+        // yLabel
         // 
-        this.BitRate.AutoSize = true;
-        this.BitRate.Location = new System.Drawing.Point(12, 69);
-        this.BitRate.Name = "BitRate";
-        this.BitRate.Text = "Y:";
+        this.yLabel.AutoSize = true;
+        this.yLabel.Location = new System.Drawing.Point(12, 69);
+        this.yLabel.Name = "yLabel";
+        this.yLabel.Text = "Y:";
 
         // 
-        // BitRateText
+        // yText
         // 
-        this.BitRateText.Location = new System.Drawing.Point(100, 66);
-        this.BitRateText.Name = "BitRateText";
-        this.BitRateText.Size = new System.Drawing.Size(60, 19);
-        this.BitRateText.TabIndex = 2;
+        this.yText.Location = new System.Drawing.Point(100, 66);
+        this.yText.Name = "yText";
+        this.yText.Size = new System.Drawing.Size(60, 19);
+        this.yText.TabIndex = 2;
 
         // 
-        // Setting
+        // fontLabel
         // 
-        this.Setting.AutoSize = true;
-        this.Setting.Location = new System.Drawing.Point(12, 96);
-        this.Setting.Name = "Setting";
-        this.Setting.Text = "Font:";
+        this.fontLabel.AutoSize = true;
+        this.fontLabel.Location = new System.Drawing.Point(12, 96);
+        this.fontLabel.Name = "fontLabel";
+        this.fontLabel.Text = "Font:";
 
         // 
-        // Videolight
+        // fontCombo
         // 
-        this.Videolight.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.Videolight.Location = new System.Drawing.Point(100, 93);
-        this.Videolight.Name = "Videolight";
-        this.Videolight.Size = new System.Drawing.Size(200, 20);
-        this.Videolight.TabIndex = 3;
+        this.fontCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.fontCombo.Location = new System.Drawing.Point(100, 93);
+        this.fontCombo.Name = "fontCombo";
+        this.fontCombo.Size = new System.Drawing.Size(200, 20);
+        this.fontCombo.TabIndex = 3;
 
         // 
-        // lblFrameSize
+        // sizeLabel
         // 
-        this.lblFrameSize.AutoSize = true;
-        this.lblFrameSize.Location = new System.Drawing.Point(12, 123);
-        this.lblFrameSize.Name = "lblFrameSize";
-        this.lblFrameSize.Text = "Size:";
+        this.sizeLabel.AutoSize = true;
+        this.sizeLabel.Location = new System.Drawing.Point(12, 123);
+        this.sizeLabel.Name = "sizeLabel";
+        this.sizeLabel.Text = "Size:";
 
         // 
-        // fast
+        // sizeCombo
         // 
-        this.fast.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.fast.Items.AddRange(new object[] { "8", "10", "12", "14", "18", "24", "36", "48", "72" });
-        this.fast.Location = new System.Drawing.Point(100, 120);
-        this.fast.Name = "fast";
-        this.fast.Size = new System.Drawing.Size(60, 20);
-        this.fast.TabIndex = 4;
+        this.sizeCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.sizeCombo.Items.AddRange(new object[] { "8", "10", "12", "14", "18", "24", "36", "48", "72" });
+        this.sizeCombo.Location = new System.Drawing.Point(100, 120);
+        this.sizeCombo.Name = "sizeCombo";
+        this.sizeCombo.Size = new System.Drawing.Size(60, 20);
+        this.sizeCombo.TabIndex = 4;
 
         // 
-        // Resoll
+        // styleLabel
         // 
-        this.Resoll.AutoSize = true;
-        this.Resoll.Location = new System.Drawing.Point(12, 150);
-        this.Resoll.Name = "Resoll";
-        this.Resoll.Text = "Style:";
+        this.styleLabel.AutoSize = true;
+        this.styleLabel.Location = new System.Drawing.Point(12, 150);
+        this.styleLabel.Name = "styleLabel";
+        this.styleLabel.Text = "Style:";
 
         // 
-        // bitrate
+        // styleCombo
         // 
-        this.bitrate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.bitrate.Items.AddRange(new object[] { "Regular", "Bold", "Italic", "Underline", "Strikethrough" });
-        this.bitrate.Location = new System.Drawing.Point(100, 147);
-        this.bitrate.Name = "bitrate";
-        this.bitrate.Size = new System.Drawing.Size(120, 20);
-        this.bitrate.TabIndex = 5;
+        this.styleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.styleCombo.Items.AddRange(new object[] { "Regular", "Bold", "Italic", "Underline", "Strikethrough" });
+        this.styleCombo.Location = new System.Drawing.Point(100, 147);
+        this.styleCombo.Name = "styleCombo";
+        this.styleCombo.Size = new System.Drawing.Size(120, 20);
+        this.styleCombo.TabIndex = 5;
 
         // 
-        // duform
+        // startColorLabel
         // 
-        this.duform.AutoSize = true;
-        this.duform.Location = new System.Drawing.Point(12, 177);
-        this.duform.Name = "duform";
-        this.duform.Text = "Start colour:";
+        this.startColorLabel.AutoSize = true;
+        this.startColorLabel.Location = new System.Drawing.Point(12, 177);
+        this.startColorLabel.Name = "startColorLabel";
+        this.startColorLabel.Text = "Start colour:";
 
         // 
-        // resulotion
+        // startColorCombo
         // 
-        this.resulotion.Items.AddRange(new object[] { "Black", "White", "Red", "Yellow", "Lime", "Blue", "Orange", "Purple" });
-        this.resulotion.Location = new System.Drawing.Point(100, 174);
-        this.resulotion.Name = "resulotion";
-        this.resulotion.Size = new System.Drawing.Size(120, 20);
-        this.resulotion.TabIndex = 6;
+        this.startColorCombo.Items.AddRange(new object[] { "Black", "White", "Red", "Yellow", "Lime", "Blue", "Orange", "Purple" });
+        this.startColorCombo.Location = new System.Drawing.Point(100, 174);
+        this.startColorCombo.Name = "startColorCombo";
+        this.startColorCombo.Size = new System.Drawing.Size(120, 20);
+        this.startColorCombo.TabIndex = 6;
 
         // 
-        // audosource
+        // endColorLabel
         // 
-        this.audosource.AutoSize = true;
-        this.audosource.Location = new System.Drawing.Point(12, 204);
-        this.audosource.Name = "audosource";
-        this.audosource.Text = "End colour:";
+        this.endColorLabel.AutoSize = true;
+        this.endColorLabel.Location = new System.Drawing.Point(12, 204);
+        this.endColorLabel.Name = "endColorLabel";
+        this.endColorLabel.Text = "End colour:";
 
         // 
-        // audio
+        // endColorCombo
         // 
-        this.audio.Items.AddRange(new object[] { "Black", "White", "Red", "Yellow", "Lime", "Blue", "Orange", "Purple" });
-        this.audio.Location = new System.Drawing.Point(100, 201);
-        this.audio.Name = "audio";
-        this.audio.Size = new System.Drawing.Size(120, 20);
-        this.audio.TabIndex = 7;
+        this.endColorCombo.Items.AddRange(new object[] { "Black", "White", "Red", "Yellow", "Lime", "Blue", "Orange", "Purple" });
+        this.endColorCombo.Location = new System.Drawing.Point(100, 201);
+        this.endColorCombo.Name = "endColorCombo";
+        this.endColorCombo.Size = new System.Drawing.Size(120, 20);
+        this.endColorCombo.TabIndex = 7;
 
         // 
         // nativeCheckBox
@@ -182,40 +182,40 @@ public sealed partial class ProfileEditForm
         this.btnOK.UseVisualStyleBackColor = true;
 
         // 
-        // deteStte
+        // btnCancel
         // 
-        this.deteStte.Location = new System.Drawing.Point(225, 236);
-        this.deteStte.Name = "deteStte";
-        this.deteStte.Size = new System.Drawing.Size(75, 23);
-        this.deteStte.TabIndex = 9;
-        this.deteStte.Text = "Cancel";
-        this.deteStte.UseVisualStyleBackColor = true;
+        this.btnCancel.Location = new System.Drawing.Point(225, 236);
+        this.btnCancel.Name = "btnCancel";
+        this.btnCancel.Size = new System.Drawing.Size(75, 23);
+        this.btnCancel.TabIndex = 9;
+        this.btnCancel.Text = "Cancel";
+        this.btnCancel.UseVisualStyleBackColor = true;
 
         // 
         // ProfileEditForm
         // 
         this.AcceptButton = this.btnOK;
-        this.CancelButton = this.deteStte;
+        this.CancelButton = this.btnCancel;
         this.ClientSize = new System.Drawing.Size(312, 271);
         this.Controls.Add(this.label1);
         this.Controls.Add(this.textBox1);
-        this.Controls.Add(this.lblFrameRate);
-        this.Controls.Add(this.FrameText);
-        this.Controls.Add(this.BitRate);
-        this.Controls.Add(this.BitRateText);
-        this.Controls.Add(this.Setting);
-        this.Controls.Add(this.Videolight);
-        this.Controls.Add(this.lblFrameSize);
-        this.Controls.Add(this.fast);
-        this.Controls.Add(this.Resoll);
-        this.Controls.Add(this.bitrate);
-        this.Controls.Add(this.duform);
-        this.Controls.Add(this.resulotion);
-        this.Controls.Add(this.audosource);
-        this.Controls.Add(this.audio);
+        this.Controls.Add(this.xLabel);
+        this.Controls.Add(this.xText);
+        this.Controls.Add(this.yLabel);
+        this.Controls.Add(this.yText);
+        this.Controls.Add(this.fontLabel);
+        this.Controls.Add(this.fontCombo);
+        this.Controls.Add(this.sizeLabel);
+        this.Controls.Add(this.sizeCombo);
+        this.Controls.Add(this.styleLabel);
+        this.Controls.Add(this.styleCombo);
+        this.Controls.Add(this.startColorLabel);
+        this.Controls.Add(this.startColorCombo);
+        this.Controls.Add(this.endColorLabel);
+        this.Controls.Add(this.endColorCombo);
         this.Controls.Add(this.nativeCheckBox);
         this.Controls.Add(this.btnOK);
-        this.Controls.Add(this.deteStte);
+        this.Controls.Add(this.btnCancel);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

@@ -3,29 +3,29 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// プロフィール編集フォーム
+/// 文字の重ね合わせダイアログ
 /// </summary>
 public sealed partial class ProfileEditForm : Form
 {
     private System.ComponentModel.IContainer components;
-    private System.Windows.Forms.Label Setting;
-    private System.Windows.Forms.Label BitRate;
-    private System.Windows.Forms.Label lblFrameRate;
-    private System.Windows.Forms.Label lblFrameSize;
-    private System.Windows.Forms.Button deteStte;
+    private System.Windows.Forms.Label fontLabel;
+    private System.Windows.Forms.Label yLabel;
+    private System.Windows.Forms.Label xLabel;
+    private System.Windows.Forms.Label sizeLabel;
+    private System.Windows.Forms.Button btnCancel;
     private System.Windows.Forms.Button btnOK;
-    private System.Windows.Forms.TextBox FrameText;
-    private System.Windows.Forms.TextBox BitRateText;
-    private System.Windows.Forms.Label Resoll;
+    private System.Windows.Forms.TextBox xText;
+    private System.Windows.Forms.TextBox yText;
+    private System.Windows.Forms.Label styleLabel;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.TextBox textBox1;
-    private System.Windows.Forms.ComboBox Videolight;
-    private System.Windows.Forms.ComboBox fast;
-    private System.Windows.Forms.ComboBox bitrate;
-    private System.Windows.Forms.ComboBox resulotion;
-    private System.Windows.Forms.Label duform;
-    private System.Windows.Forms.ComboBox audio;
-    private System.Windows.Forms.Label audosource;
+    private System.Windows.Forms.ComboBox fontCombo;
+    private System.Windows.Forms.ComboBox sizeCombo;
+    private System.Windows.Forms.ComboBox styleCombo;
+    private System.Windows.Forms.ComboBox startColorCombo;
+    private System.Windows.Forms.Label startColorLabel;
+    private System.Windows.Forms.ComboBox endColorCombo;
+    private System.Windows.Forms.Label endColorLabel;
     private System.Windows.Forms.CheckBox nativeCheckBox;
 
     /// <summary>
@@ -38,18 +38,18 @@ public sealed partial class ProfileEditForm : Form
         // OKオブジェクト
         btnOK.DialogResult = DialogResult.OK;
         
-        deteStte.DialogResult = DialogResult.Cancel ;
+        btnCancel.DialogResult = DialogResult.Cancel ;
 
         // フォント一覧
         foreach (FontFamily family in FontFamily.Families)
         {
-            this.Videolight.Items.Add(family.Name);
+            this.fontCombo.Items.Add(family.Name);
         }
-        this.Videolight.SelectedItem = SystemFonts.DefaultFont.FontFamily.Name;
-        this.fast.SelectedItem = "12";
-        this.bitrate.SelectedItem = "Regular";
-        this.resulotion.Text = "Black";
-        this.audio.Text = "Black";
+        this.fontCombo.SelectedItem = SystemFonts.DefaultFont.FontFamily.Name;
+        this.sizeCombo.SelectedItem = "12";
+        this.styleCombo.SelectedItem = "Regular";
+        this.startColorCombo.Text = "Black";
+        this.endColorCombo.Text = "Black";
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ public sealed partial class ProfileEditForm : Form
     public int GetX()
     {
         int x;
-        int.TryParse(this.FrameText.Text, out x);
+        int.TryParse(this.xText.Text, out x);
         return x;
     }
 
@@ -75,7 +75,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public void SetX(int x)
     {
-        this.FrameText.Text = x.ToString();
+        this.xText.Text = x.ToString();
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ public sealed partial class ProfileEditForm : Form
     public int GetY()
     {
         int y;
-        int.TryParse(this.BitRateText.Text, out y);
+        int.TryParse(this.yText.Text, out y);
         return y;
     }
 
@@ -93,7 +93,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public void SetY(int y)
     {
-        this.BitRateText.Text = y.ToString();
+        this.yText.Text = y.ToString();
     }
 
     /// <summary>
@@ -101,7 +101,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public string GetFontName()
     {
-        return this.Videolight.Text;
+        return this.fontCombo.Text;
     }
 
     /// <summary>
@@ -109,7 +109,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public float GetFontSize()
     {
-        return float.Parse(this.fast.Text);
+        return float.Parse(this.sizeCombo.Text);
     }
 
     /// <summary>
@@ -117,7 +117,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public string GetFontStyle()
     {
-        return this.bitrate.Text;
+        return this.styleCombo.Text;
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public string GetStartColor()
     {
-        return this.resulotion.Text;
+        return this.startColorCombo.Text;
     }
 
     /// <summary>
@@ -133,7 +133,7 @@ public sealed partial class ProfileEditForm : Form
     /// </summary>
     public string GetEndColor()
     {
-        return this.audio.Text;
+        return this.endColorCombo.Text;
     }
 
     #region 必要なリソースのクリーンアップ

@@ -21,7 +21,7 @@ public class UploadTests
             () => Ui.Click(form, "menuUploadSnapshot"),
             ("InputDialog", Ui.Do(dialog =>
             {
-                Ui.Type(dialog, "passOne", "sunset");
+                Ui.Type(dialog, "keywordText", "sunset");
                 Ui.Press(dialog, "OK");
             })),
             ("MessageBoxForm", Ui.Press("OK")),
@@ -50,7 +50,7 @@ public class UploadTests
             ("DialogForm", Ui.ChooseFile(png)),
             ("InputDialog", Ui.Do(dialog =>
             {
-                Ui.Type(dialog, "passOne", "beach");
+                Ui.Type(dialog, "keywordText", "beach");
                 Ui.Press(dialog, "OK");
             })),
             ("MainForm", gallery =>

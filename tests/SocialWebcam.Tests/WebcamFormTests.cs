@@ -135,12 +135,12 @@ public class WebcamFormTests
             ("ProfileEditForm", Ui.Do(dialog =>
             {
                 Ui.Type(dialog, "textBox1", "Hi");
-                Ui.Type(dialog, "FrameText", "20");
-                Ui.Type(dialog, "BitRateText", "10");
-                Ui.Named<ComboBox>(dialog, "fast").SelectedItem = "24";
-                Ui.Named<ComboBox>(dialog, "bitrate").SelectedItem = "Bold";
-                Ui.Type(dialog, "resulotion", "Red");
-                Ui.Type(dialog, "audio", "Red");
+                Ui.Type(dialog, "xText", "20");
+                Ui.Type(dialog, "yText", "10");
+                Ui.Named<ComboBox>(dialog, "sizeCombo").SelectedItem = "24";
+                Ui.Named<ComboBox>(dialog, "styleCombo").SelectedItem = "Bold";
+                Ui.Type(dialog, "startColorCombo", "Red");
+                Ui.Type(dialog, "endColorCombo", "Red");
                 Ui.Press(dialog, "OK");
             })));
 
@@ -170,8 +170,8 @@ public class WebcamFormTests
             ("FileSelectForm", Ui.Do(dialog =>
             {
                 Ui.Press(dialog, "Browse...");
-                Ui.Type(dialog, "PassWord", "10");
-                Ui.Type(dialog, "StartTime", "6");
+                Ui.Type(dialog, "xText", "10");
+                Ui.Type(dialog, "yText", "6");
                 Ui.Press(dialog, "OK");
             })),
             ("DialogForm", Ui.ChooseFile(image)));

@@ -5,7 +5,7 @@ public sealed partial class ImageEditor
 {
     private String fileName;
     private Bitmap Original { get; set; }
-    private Bitmap Current { get; set; }
+    private Bitmap Backup { get; set; }
     private Bitmap SelectionArea { get; set; }
 
     /// <summary>
@@ -26,22 +26,22 @@ public sealed partial class ImageEditor
         {
             Original = new Bitmap(1, 1);
         }
-        return (Bitmap)Original;
+        return Original;
     }
 
-    public void SetWorkingImage(Bitmap p)
+    public void SetWorkingImage(Bitmap image)
     {
-        Original = p;
+        Original = image;
     }
 
     public Bitmap GetBackupImage()
     {
-        return Current;
+        return Backup;
     }
 
-    public void SetBackupImage(Bitmap p)
+    public void SetBackupImage(Bitmap image)
     {
-        Current = p;
+        Backup = image;
     }
 
     public String GetFilePath()
@@ -49,9 +49,9 @@ public sealed partial class ImageEditor
         return fileName;
     }
 
-    public void SetFilePath(String p)
+    public void SetFilePath(String path)
     {
-        fileName = p;
+        fileName = path;
     }
 
     /// <summary>
@@ -61,26 +61,26 @@ public sealed partial class ImageEditor
     public void SwapImages()
     {
         if (Original != null &&
-            Current != null)
+            Backup != null)
         {
             Bitmap temp = (Bitmap)Original.Clone();
-            Original = (Bitmap)Current.Clone();
-            Current = (Bitmap)temp.Clone();
+            Original = (Bitmap)Backup.Clone();
+            Backup = (Bitmap)temp.Clone();
         }
     }
 
     /// <summary>
     /// Save effects changed images to disk with a new name
     /// </summary>
-    /// <param name="p"></param>
-    public void SaveAs(String p)
+    /// <param name="path"></param>
+    public void SaveAs(String path)
     {
-        fileName = p;
-        if (System.IO.File.Exists(p))
+        fileName = path;
+        if (System.IO.File.Exists(path))
         {
-            System.IO.File.Delete(p);
+            System.IO.File.Delete(path);
         }
-        Original.Save(p);
+        Original.Save(path);
     }
 
     /// <summary>
@@ -98,7 +98,7 @@ public sealed partial class ImageEditor
     /// </summary>
     public void CopyToBackup()
     {
-        Current = Original;
+        Backup = Original;
     }
 
     /// <summary>
@@ -272,33 +272,33 @@ public sealed partial class ImageEditor
             {
                 pixel = newpict.GetPixel(x, y);
 
-                double pixelValue = ((double)pixel.R) / 255.0;
-                pixelValue -= 0.5;
-                pixelValue *= v;
-                pixelValue += 0.5;
-                pixelValue *= 255.0;
-                if (pixelValue < 0.0) pixelValue = 0.0;
-                if (pixelValue > 255.0) pixelValue = 255.0;
+                double red = pixel.R / 255.0;
+                red -= 0.5;
+                red *= v;
+                red += 0.5;
+                red *= 255.0;
+                if (red < 0.0) red = 0.0;
+                if (red > 255.0) red = 255.0;
 
-                double cR = ((double)pixel.G) / 255.0;
-                cR -= 0.5;
-                cR *= v;
-                cR += 0.5;
-                cR *= 255.0;
-                if (cR < 0.0) cR = 0.0;
-                if (cR > 255.0) cR = 255.0;
+                double green = pixel.G / 255.0;
+                green -= 0.5;
+                green *= v;
+                green += 0.5;
+                green *= 255.0;
+                if (green < 0.0) green = 0.0;
+                if (green > 255.0) green = 255.0;
 
-                double cG = ((double)pixel.B) / 255.0;
-                cG -= 0.5;
-                cG *= v;
-                cG += 0.5;
-                cG *= 255.0;
-                if (cG < 0.0) cG = 0.0;
-                if (cG > 255.0) cG = 255.0;
+                double blue = pixel.B / 255.0;
+                blue -= 0.5;
+                blue *= v;
+                blue += 0.5;
+                blue *= 255.0;
+                if (blue < 0.0) blue = 0.0;
+                if (blue > 255.0) blue = 255.0;
 
-                newpict.SetPixel(x, y, Color.FromArgb((byte)pixelValue,
-                                                       (byte)cR,
-                                                       (byte)cG));
+                newpict.SetPixel(x, y, Color.FromArgb((byte)red,
+                                                       (byte)green,
+                                                       (byte)blue));
 
             }
         }
@@ -349,16 +349,16 @@ public sealed partial class ImageEditor
     /// <summary>
     /// Change the image width and height
     /// </summary>
-    /// <param name="i1">New width</param>
-    /// <param name="i2">New height</param>
-    public void Resize(Int32 i1, Int32 i2)
+    /// <param name="width">New width</param>
+    /// <param name="height">New height</param>
+    public void Resize(Int32 width, Int32 height)
     {
-        if (i1 != 0 && i2 != 0)
+        if (width != 0 && height != 0)
         {
             Image orig = Original;
-            Bitmap img2 = new Bitmap(i1, i2, orig.PixelFormat);
-            double widthRatio = (double)orig.Width / (double)i1;
-            double heightRatio = (double)orig.Height / (double)i2;
+            Bitmap img2 = new Bitmap(width, height, orig.PixelFormat);
+            double widthRatio = (double)orig.Width / width;
+            double heightRatio = (double)orig.Height / height;
             double dx;
             double dy;
             double dxInv;
@@ -421,25 +421,25 @@ public sealed partial class ImageEditor
     }
 
     /// <summary>
-    /// Crop an image given the x1, x2, width and height coordinates
+    /// Crop an image given the x, y, width and height coordinates
     /// </summary>
-    /// <param name="i1">x coordinate</param>
-    /// <param name="i2">y coordinate</param>
-    /// <param name="i3">width</param>
-    /// <param name="i4">height</param>
-    public void Crop(Int32 i1, Int32 i2, Int32 i3, Int32 i4)
+    /// <param name="x">x coordinate</param>
+    /// <param name="y">y coordinate</param>
+    /// <param name="width">width</param>
+    /// <param name="height">height</param>
+    public void Crop(Int32 x, Int32 y, Int32 width, Int32 height)
     {
         Bitmap bitmap = Original;
         Bitmap current = (Bitmap)bitmap.Clone();
-        if (i1 + i3 > Original.Width)
+        if (x + width > Original.Width)
         {
-            i3 = Original.Width - i1;
+            width = Original.Width - x;
         }
-        if (i2 + i4 > Original.Height)
+        if (y + height > Original.Height)
         {
-            i4 = Original.Height - i2;
+            height = Original.Height - y;
         }
-        Rectangle cropRect = new Rectangle(i1, i2, i3, i4);
+        Rectangle cropRect = new Rectangle(x, y, width, height);
         Original = (Bitmap)current.Clone(cropRect, current.PixelFormat);
         current.Dispose();
     }

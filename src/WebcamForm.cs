@@ -1214,7 +1214,7 @@ public sealed partial class WebcamForm : Form
         this.filterMode = FilterMode.Frame6;
     }
 	
-    private void menuCustomFrame_Click(object sender, EventArgs _e) 
+    private void menuCustomFrame_Click(object sender, EventArgs e) 
     {
         if (DialogResult.OK == this.frameFileDialog.ShowDialog()) 
         {
@@ -1279,8 +1279,8 @@ public sealed partial class WebcamForm : Form
 	
     private void menuAbout_Click(object sender, EventArgs e) 
     {
-        PictureForm o = new PictureForm();
-        o.ShowDialog();		
+        PictureForm pictureForm = new PictureForm();
+        pictureForm.ShowDialog();		
     }
 	
     private void menuLink1_Click(object sender, EventArgs e) 
@@ -1295,12 +1295,12 @@ public sealed partial class WebcamForm : Form
 	
     private void menuManageAccount_Click(object sender, EventArgs e) 
     {
-        SocialWebcam.com.beldanex.WebServiceSociality o = new SocialWebcam.com.beldanex.WebServiceSociality();
-        string stat = o.ManageUser(this.GetHardwareKey());		
-        if( stat != string.Empty ) 
+        SocialWebcam.com.beldanex.WebServiceSociality service = new SocialWebcam.com.beldanex.WebServiceSociality();
+        string userId = service.ManageUser(this.GetHardwareKey());		
+        if( userId != string.Empty ) 
         {
-            string surl = StringResolver.LookupString(-533399983) + stat;	
-            Process.Start(surl);
+            string url = StringResolver.LookupString(-533399983) + userId;	
+            Process.Start(url);
 
         }
 	
@@ -1308,53 +1308,53 @@ public sealed partial class WebcamForm : Form
 	
     private void menuGallery_Click(object sender, EventArgs e)
     {
-        MainForm o = new MainForm();
-        o.ShowDialog();
+        MainForm mainForm = new MainForm();
+        mainForm.ShowDialog();
     }
 
     private void menuUploadFile_Click(object sender, EventArgs e) 
     {
-        OpenFileDialog o = new OpenFileDialog();
-        o.Filter = StringResolver.LookupString(-533400043);
+        OpenFileDialog fileDialog = new OpenFileDialog();
+        fileDialog.Filter = StringResolver.LookupString(-533400043);
 
-        if (o.ShowDialog() != DialogResult.OK) 
+        if (fileDialog.ShowDialog() != DialogResult.OK) 
         {
             return;
         }
 
-        Bitmap s = new Bitmap(o.FileName);		
+        Bitmap image = new Bitmap(fileDialog.FileName);		
 		
-        MemoryStream ms = new MemoryStream();
-        s.Save(ms, ImageFormat.Jpeg);
-        s.Dispose();
-        byte[] bis = ms.ToArray();			
-        ms.Close();
+        MemoryStream stream = new MemoryStream();
+        image.Save(stream, ImageFormat.Jpeg);
+        image.Dispose();
+        byte[] data = stream.ToArray();			
+        stream.Close();
 
 
-        SocialWebcam.com.beldanex.WebServiceSociality wss = new SocialWebcam.com.beldanex.WebServiceSociality();
-        InputDialog de = new InputDialog();
+        SocialWebcam.com.beldanex.WebServiceSociality service = new SocialWebcam.com.beldanex.WebServiceSociality();
+        InputDialog dialog = new InputDialog();
         string keyword = string.Empty;
-        if (de.ShowDialog() == DialogResult.OK) 
+        if (dialog.ShowDialog() == DialogResult.OK) 
         {
-            keyword = de.ResultText;
+            keyword = dialog.ResultText;
         }	
 
         this.Cursor = Cursors.WaitCursor;	
-        wss.SaveImage4(bis, GetHardwareKey(), keyword);
+        service.SaveImage4(data, GetHardwareKey(), keyword);
         this.Cursor = Cursors.Arrow;
 
-        MainForm li = new MainForm();
-        li.ShowDialog();
+        MainForm mainForm = new MainForm();
+        mainForm.ShowDialog();
 
     }
 
-    protected override void Dispose(bool e) 
+    protected override void Dispose(bool disposing) 
     {
-        if (e && this.components != null) 
+        if (disposing && this.components != null) 
         {
             this.components.Dispose();
         }
-        base.Dispose(e);		
+        base.Dispose(disposing);		
     }
 	
     private void InitializeComponent() 
